@@ -1,0 +1,18 @@
+using Android.Content;
+using Android.Graphics;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+using Xamarin.Forms.Platform.Android.FastRenderers;
+
+namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Renderers
+{
+    /// <summary>
+    /// Uses the Forms fast label renderer without changing it, under its own type name.
+    /// </summary>
+    public class StandardLabelRenderer : LabelRenderer
+    {
+        public StandardLabelRenderer(Context context) : base(context)
+        {
+        }
+    }
+}

@@ -1,0 +1,15 @@
+namespace MIDAVO.Digital.Mobile.Core.Enums
+{
+    public enum CarStatus
+    {
+        /// <summary>
+        /// Unknown is first, so it is the default value of an unset CarStatus.
+        /// </summary>
+        Unknown,
+        Opened,
+        Closed,
+        OutOfReach,
+        NotAvailable
+
+    }
+}

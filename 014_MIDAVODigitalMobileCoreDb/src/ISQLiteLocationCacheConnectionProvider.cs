@@ -1,0 +1,13 @@
+namespace MIDAVO.Digital.Mobile.Core.Db
+{
+    /// <summary>
+    /// Marker interface such that there is no dependency injection conflict.
+    /// </summary>
+    public interface ISQLiteLocationCacheConnectionProvider
+    {
+        /// <summary>
+        /// The key for location caching will not be protected. Thus, after a reboot events are still in the database.
+        /// </summary>
+        SQLite.SQLiteConnection GetLocationCacheConnection();
+    }
+}

@@ -1,0 +1,12 @@
+namespace MIDAVO.Digital.Mobile.Core.Service.PushNotification
+{
+    /// <summary>
+    /// Shows and clears local notifications.
+    /// </summary>
+    public interface ILocalNotificationService
+    {
+        void Notify();
+
+        void ClearAll();
+    }
+}

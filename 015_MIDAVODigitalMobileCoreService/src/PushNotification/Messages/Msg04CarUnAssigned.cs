@@ -1,0 +1,17 @@
+using Newtonsoft.Json;
+
+namespace MIDAVO.Digital.Mobile.Core.Service.PushNotification.Messages
+{
+    /// <summary>
+    /// Never displayed; carries only the car id.
+    /// </summary>
+    public class Msg04CarUnAssigned : Message
+    {
+        public Msg04CarUnAssigned()
+            : base(MessageDisplay.Never)
+        {
+        }
+
+        [JsonProperty("car_id")] public int CarId { get; private set; }
+    }
+}

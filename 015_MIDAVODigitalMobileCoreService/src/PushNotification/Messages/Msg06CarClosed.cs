@@ -1,0 +1,18 @@
+using Newtonsoft.Json;
+
+namespace MIDAVO.Digital.Mobile.Core.Service.PushNotification.Messages
+{
+    /// <summary>
+    /// Never displayed; carries the user and car ids, without date text.
+    /// </summary>
+    public class Msg06CarClosed : Message
+    {
+        public Msg06CarClosed()
+            : base(MessageDisplay.Never)
+        {
+        }
+
+        [JsonProperty("user_id")] public int UserId { get; private set; }
+        [JsonProperty("car_id")] public int CarId { get; private set; }
+    }
+}

@@ -1,0 +1,17 @@
+using Newtonsoft.Json;
+
+namespace MIDAVO.Digital.Mobile.Core.Service.PushNotification.Messages
+{
+    /// <summary>
+    /// Never displayed; carries only the car id.
+    /// </summary>
+    public class Msg14CarUpdate : Message
+    {
+        public Msg14CarUpdate()
+            : base(MessageDisplay.Never)
+        {
+        }
+
+        [JsonProperty("car_id")] public int CarId { get; private set; }
+    }
+}
