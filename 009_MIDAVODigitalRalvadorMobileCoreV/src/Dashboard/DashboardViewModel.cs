@@ -147,7 +147,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.ViewModel.Dashboard
                 {
                     // The firmware tab depends on the first product assignment whose type is
                     // KeyBox; with no assignments or no such product it stays hidden.
-                    Product product = Car.ProductAssignments?.FirstOrDefault(x => x.Type.Id == ProductTypes.KeyBox);
+                    Product product = Car.ProductAssignments?.FirstOrDefault(x => x.Type.Id == ProductTypes.Box);
                     // Only a box type of exactly "3.3" qualifies, compared as an ordinal string,
                     // so "3.30" or " 3.3" do not match.
                     if (product != null && !string.IsNullOrEmpty(product.BoxType) &&

@@ -107,13 +107,13 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.ViewModel.Onboarding
                 string text = string.Empty;
                 if (Invitation != null)
                 {
-                    if (Invitation.InvitationType == InvitationType.ByOwner)
+                    if (Invitation.InvitationType == InvitationType.Car)
                     {
                         // Sender fills the {0} placeholder of the localized template. ByCrmUser,
                         // None and a null invitation give an empty string.
                         text = string.Format(LocInvitationByOwnerText1, Invitation.Sender);
                     }
-                    else if (Invitation.InvitationType == InvitationType.ByManager)
+                    else if (Invitation.InvitationType == InvitationType.Account)
                     {
                         text = string.Format(LocInvitationByManagerText1, Invitation.Sender);
                     }
@@ -129,11 +129,11 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.ViewModel.Onboarding
                 string text = string.Empty;
                 if (Invitation != null)
                 {
-                    if (Invitation.InvitationType == InvitationType.ByOwner)
+                    if (Invitation.InvitationType == InvitationType.Car)
                     {
                         text = LocInvitationByOwnerText2;
                     }
-                    else if (Invitation.InvitationType == InvitationType.ByManager)
+                    else if (Invitation.InvitationType == InvitationType.Account)
                     {
                         text = LocInvitationByManagerText2;
                     }
@@ -197,11 +197,11 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.ViewModel.Onboarding
 
                         if (Invitation != null)
                         {
-                            if (Invitation.InvitationType == InvitationType.ByOwner)
+                            if (Invitation.InvitationType == InvitationType.Car)
                             {
                                 Notifier.OnNext(MsgShowCarInvitation);
                             }
-                            else if (Invitation.InvitationType == InvitationType.ByManager)
+                            else if (Invitation.InvitationType == InvitationType.Account)
                             {
                                 Notifier.OnNext(MsgShowAccountInvitation);
                             }
@@ -209,7 +209,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.ViewModel.Onboarding
                             {
                                 Notifier.OnNext(MsgShowGenericOnboarding);
                             }
-                            else if(invitation.InvitationType == InvitationType.None)
+                            else if(invitation.InvitationType == InvitationType.Undefined)
                             {
                                 Notifier.OnNext(MsgShowGenericOnboarding);
                             }                            

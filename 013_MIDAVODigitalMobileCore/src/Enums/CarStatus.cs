@@ -9,7 +9,12 @@ namespace MIDAVO.Digital.Mobile.Core.Enums
         Opened,
         Closed,
         OutOfReach,
-        NotAvailable
+        NotAvailable,
+        Available,
+        Connected,
+        Locked,
+        NoAssignment,
+        NoConnection
 
     }
 }

@@ -5,6 +5,12 @@ namespace MIDAVO.Digital.Mobile.Core.Enums
         /// <summary>
         /// Values are explicit and have gaps, so numbers must stay fixed when members are added.
         /// </summary>
+        Unknown = 0,
+        CommandSent = 1,
+        Closed = 2,
+        DoorsLocked = 3,
+        DoorsUnlocked = 4,
+        Position = 5,
         InitalUnlock = 6,
         FinalLock = 7,
         OpenCar = 8,

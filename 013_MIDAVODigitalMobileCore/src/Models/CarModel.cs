@@ -5,6 +5,7 @@ using System.Text.RegularExpressions;
 using Newtonsoft.Json;
 using MIDAVO.Digital.Global.Core.Common;
 using MIDAVO.Digital.Mobile.Core.Enums;
+using UserRoles = MIDAVO.Digital.Mobile.Core.Enums.UserRoles;
 
 namespace MIDAVO.Digital.Mobile.Core.Models
 {

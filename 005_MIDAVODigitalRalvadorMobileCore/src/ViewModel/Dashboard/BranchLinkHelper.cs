@@ -155,7 +155,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.ViewModel.Dashboard
                     var guidModel = GuidFromPayload(data);
                     if (guidModel.HasValue)
                     {
-                        invitation = new InvitationModel(guidModel.Value, InvitationType.Pairing);
+                        invitation = new InvitationModel(guidModel.Value, InvitationType.Legacy, null, null, null, null, null, null);
                     }
                 }
             }

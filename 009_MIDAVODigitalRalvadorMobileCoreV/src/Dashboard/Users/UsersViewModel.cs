@@ -206,7 +206,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.ViewModel.Dashboard.Users
             {
                 // PendingChange records the requested state before the server call: Active maps to
                 // Add, inactive to Delete.
-                invitedUser.PendingChange = invitedUser.Active ? PendingChange.Add : PendingChange.Delete;
+                invitedUser.PendingChange = invitedUser.Active ? PendingChange.ActivationPending : PendingChange.DeactivationPending;
 
                 var result = await _userService.ChangePermission(invitedUser.UserId, invitedUser.CarId, invitedUser.Active);
             }

@@ -134,7 +134,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.ViewModel.Dashboard.VehicleDetails
 
             // Only the first key-box assignment is used; a null car or assignment list yields
             // null, which hides the box type, firmware and battery rows.
-            var keyBox = Car?.ProductAssignments?.FirstOrDefault(x => x.Type.Id == ProductTypes.KeyBox);
+            var keyBox = Car?.ProductAssignments?.FirstOrDefault(x => x.Type.Id == ProductTypes.Box);
 
             var items = new List<object>();
 

@@ -127,10 +127,10 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.ViewModel.Main.Information
                     case InformationItemId.TermsOfUse:
                         Open(item.Id, item.Link);
                         break;
-                    case InformationItemId.PrivacyPolicy:
+                    case InformationItemId.PrivacyNotice:
                         Open(item.Id, item.Link);
                         break;
-                    case InformationItemId.UserManual:
+                    case InformationItemId.Manual:
                         Open(item.Id, item.Link);
                         break;
                     case InformationItemId.Imprint:
@@ -167,11 +167,11 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.ViewModel.Main.Information
             {
                 action = "Terms of Use";
             }
-            else if (id == InformationItemId.PrivacyPolicy)
+            else if (id == InformationItemId.PrivacyNotice)
             {
                 action = "Privacy";
             }
-            else if (id == InformationItemId.UserManual)
+            else if (id == InformationItemId.Manual)
             {
                 action = "Manual";
             }
@@ -217,9 +217,9 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.ViewModel.Main.Information
                         Strings.InfoGeneralTerms, configuration.GeneralTerms),
                     new Tuple<InformationItemId, string, string>(InformationItemId.TermsOfUse, Strings.InfoTerms,
                         configuration.Terms),
-                    new Tuple<InformationItemId, string, string>(InformationItemId.PrivacyPolicy, Strings.InfoPrivacy,
+                    new Tuple<InformationItemId, string, string>(InformationItemId.PrivacyNotice, Strings.InfoPrivacy,
                         configuration.Privacy),
-                    new Tuple<InformationItemId, string, string>(InformationItemId.UserManual, Strings.InfoManual,
+                    new Tuple<InformationItemId, string, string>(InformationItemId.Manual, Strings.InfoManual,
                         configuration.Manual),
                     new Tuple<InformationItemId, string, string>(InformationItemId.Imprint, Strings.InfoImprint,
                         configuration.Imprint)

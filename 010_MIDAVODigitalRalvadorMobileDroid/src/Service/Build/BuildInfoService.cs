@@ -12,6 +12,6 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Service.Build
         /// </summary>
         public BuildInfo BuildInfo => _buildInfo ??= new BuildInfo(
             MIDAVO.Digital.Mobile.Core.Enums.Platform.Android,
-            MIDAVO.Digital.Mobile.Core.Enums.Stage.Production);
+            MIDAVO.Digital.Mobile.Core.Enums.Stage.Prod);
     }
 }

@@ -58,8 +58,8 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Spaces.Logbook
                 holder.TextView2.Text = model.DateDisplay;
                 holder.TextView3.Text = model.Address;
                 // Invisible rather than Gone keeps the icon's space, so rows stay aligned.
-                holder.IconLockClosed.Visibility = (model.EventType == EventType.CarLocked) ? Android.Views.ViewStates.Visible : Android.Views.ViewStates.Invisible;
-                holder.IconLockOpened.Visibility = (model.EventType == EventType.CarUnlocked) ? Android.Views.ViewStates.Visible : Android.Views.ViewStates.Invisible;
+                holder.IconLockClosed.Visibility = (model.EventType == EventType.DoorsLocked) ? Android.Views.ViewStates.Visible : Android.Views.ViewStates.Invisible;
+                holder.IconLockOpened.Visibility = (model.EventType == EventType.DoorsUnlocked) ? Android.Views.ViewStates.Visible : Android.Views.ViewStates.Invisible;
             }
         }
     }

@@ -15,6 +15,8 @@ namespace MIDAVO.Digital.Mobile.Core.Models.Information
         ErrorReports,
         Lab,
         Logger,
-        Feedback
+        Feedback,
+        FacebookPageUrl,
+        InstagramPageUrl
     }
 }

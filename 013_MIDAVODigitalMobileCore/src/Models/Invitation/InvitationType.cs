@@ -8,6 +8,7 @@ namespace MIDAVO.Digital.Mobile.Core.Models.Invitation
         Undefined,
         Car,
         Account,
-        Legacy
+        Legacy,
+        ByCrmUser
     }
 }

@@ -41,6 +41,10 @@ namespace MIDAVO.Digital.Mobile.Core.Models.Lab
         ExtendedUserFeedback = 9,
 
         [EnumMember(Value = "lab_id_auto_trigger")]
-        AutoTrigger
+        AutoTrigger,
+        [EnumMember(Value = "lab_id_time_event_before_key_in_box")]
+        TimeEventBeforeKeyInBox,
+        [EnumMember(Value = "lab_id_writeable_trigger_levels")]
+        WriteableTriggerLevels
     }
 }

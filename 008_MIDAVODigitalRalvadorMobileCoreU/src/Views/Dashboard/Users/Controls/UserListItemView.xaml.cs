@@ -66,11 +66,11 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.UI.Views.Dashboard.Users.Controls
 
                 // Set switch status based on pending change.
 
-                if (model.PendingChange == PendingChange.Active)
+                if (model.PendingChange == PendingChange.ActivationPending)
                 {
                     view._switch.IsToggled = true;
                 }
-                else if (model.PendingChange == PendingChange.Inactive)
+                else if (model.PendingChange == PendingChange.DeactivationPending)
                 {
                     view._switch.IsToggled = false;
                 }
