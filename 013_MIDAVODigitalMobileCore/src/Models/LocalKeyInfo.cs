@@ -6,11 +6,11 @@ namespace MIDAVO.Digital.Mobile.Core.Models
 {
     public class LocalKeyInfo
     {
-        public LocalKeyInfo(DateTimeOffset timestamp, string grandId, string boxId, DateTimeOffset? grantValidFrom,
+        public LocalKeyInfo(DateTimeOffset timestamp, string grantId, string boxId, DateTimeOffset? grantValidFrom,
             DateTimeOffset? grantValidTo, DateTimeOffset? validBefore)
         {
             Timestamp = timestamp;
-            GrantId = grandId;
+            GrantId = grantId;
             BoxId = boxId;
             GrantValidFrom = grantValidFrom;
             GrantValidTo = grantValidTo;
