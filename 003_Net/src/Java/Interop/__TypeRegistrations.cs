@@ -1,3 +1,5 @@
+using Android.Runtime;
+
 namespace Java.Interop {
 	/// <summary>
 	/// Maps Java nested types, whose names contain '$', to their managed type names so the runtime

@@ -84,7 +84,7 @@ namespace Com.Ralvador.Tapkeywrapperlib {
 		/// fails at run time. TransferLocalRef frees the returned local reference once the string
 		/// has been read.
 		/// </summary>
-		static string ReadString (KeyInformation self, string id)
+		static unsafe string ReadString (KeyInformation self, string id)
 		{
 			var result = _members.InstanceMethods.InvokeVirtualObjectMethod (id, self, null);
 			return JNIEnv.GetString (result.Handle, JniHandleOwnership.TransferLocalRef);
@@ -93,7 +93,7 @@ namespace Com.Ralvador.Tapkeywrapperlib {
 		/// <summary>
 		/// Same lookup as ReadString. A null Java date comes back as null rather than as a wrapper.
 		/// </summary>
-		static Java.Util.Date ReadDate (KeyInformation self, string id)
+		static unsafe Java.Util.Date ReadDate (KeyInformation self, string id)
 		{
 			var result = _members.InstanceMethods.InvokeVirtualObjectMethod (id, self, null);
 			return Java.Lang.Object.GetObject<Java.Util.Date> (result.Handle, JniHandleOwnership.TransferLocalRef);

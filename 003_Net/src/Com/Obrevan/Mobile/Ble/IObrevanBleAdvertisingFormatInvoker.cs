@@ -111,18 +111,18 @@ namespace Com.Obrevan.Mobile.Ble {
 		{
 			// The Java caller owns native__this, so DoNotTransfer leaves that reference alone.
 			global::Com.Obrevan.Mobile.Ble.IObrevanBleAdvertisingFormat __this = global::Java.Lang.Object.GetObject<global::Com.Obrevan.Mobile.Ble.IObrevanBleAdvertisingFormat> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			return JavaList<global::Android.Bluetooth.LE.ScanFilter>.ToLocalJniHandle (__this.ScanFilters);
+			return JavaList<global::Com.Obrevan.Mobile.Ble.ScanFilter>.ToLocalJniHandle (__this.ScanFilters);
 		}
 #pragma warning restore 0169
 
 		IntPtr id_getScanFilters;
-		public global::System.Collections.Generic.IList<global::Android.Bluetooth.LE.ScanFilter> ScanFilters {
+		public global::System.Collections.Generic.IList<global::Com.Obrevan.Mobile.Ble.ScanFilter> ScanFilters {
 			get {
 				if (id_getScanFilters == IntPtr.Zero)
 					id_getScanFilters = JNIEnv.GetMethodID (class_ref, "getScanFilters", "()Ljava/util/List;");
 				// Each read calls Java again and wraps the returned List of Android ScanFilter
 				// objects in a new JavaList.
-				return JavaList<global::Android.Bluetooth.LE.ScanFilter>.FromJniHandle (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_getScanFilters), JniHandleOwnership.TransferLocalRef);
+				return JavaList<global::Com.Obrevan.Mobile.Ble.ScanFilter>.FromJniHandle (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_getScanFilters), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 

@@ -50,7 +50,7 @@ namespace Com.Obrevan.Mobile.Ble
 
         // Metadata.xml XPath constructor reference: path="/api/package[@name='com.obrevan.mobile.ble']/class[@name='ScanFilters']/constructor[@name='ScanFilters' and count(parameter)=0]"
         [global::Android.Runtime.Register(".ctor", "()V", "")]
-        public ScanFilters() : base(global::System.IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)
+        public unsafe ScanFilters() : base(global::System.IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)
         {
             // A non-zero Handle means a Java object already exists for this peer, so none is
             // created here.

@@ -438,7 +438,7 @@ namespace Net.Selvofen.MC.Ble {
 		[Register (".ctor", "()V", "")]
 		public unsafe ConnectionLostException () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
-			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+			if (this.Handle != IntPtr.Zero)
 				return;
 
 			try {
@@ -454,7 +454,7 @@ namespace Net.Selvofen.MC.Ble {
 		[Register (".ctor", "(Ljava/lang/String;)V", "")]
 		public unsafe ConnectionLostException (string? detailMessage) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
-			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+			if (this.Handle != IntPtr.Zero)
 				return;
 
 			// Converts the message to a Java string, whose local reference is freed in finally.
@@ -475,7 +475,7 @@ namespace Net.Selvofen.MC.Ble {
 		[Register (".ctor", "(Ljava/lang/String;Ljava/lang/Throwable;)V", "")]
 		public unsafe ConnectionLostException (string? message, global::Java.Lang.Throwable? cause) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
-			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+			if (this.Handle != IntPtr.Zero)
 				return;
 
 			var native_message = JNIEnv.NewString (message);
@@ -483,7 +483,7 @@ namespace Net.Selvofen.MC.Ble {
 				var __args = stackalloc JniArgumentValue [2];
 				__args [0] = new JniArgumentValue (native_message);
 				// A null cause is passed as a Java null reference instead of being dereferenced.
-				__args [1] = new JniArgumentValue (cause == null ? IntPtr.Zero : ((global::Java.Lang.Object) cause).Handle);
+				__args [1] = new JniArgumentValue (cause == null ? IntPtr.Zero : cause.Handle);
 				var __r = _members.InstanceMethods.StartCreateInstance ("(Ljava/lang/String;Ljava/lang/Throwable;)V", GetType (), __args);
 				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("(Ljava/lang/String;Ljava/lang/Throwable;)V", this, __args);
@@ -499,12 +499,12 @@ namespace Net.Selvofen.MC.Ble {
 		[Register (".ctor", "(Ljava/lang/Throwable;)V", "")]
 		public unsafe ConnectionLostException (global::Java.Lang.Throwable? cause) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
-			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+			if (this.Handle != IntPtr.Zero)
 				return;
 
 			try {
 				var __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (cause == null ? IntPtr.Zero : ((global::Java.Lang.Object) cause).Handle);
+				__args [0] = new JniArgumentValue (cause == null ? IntPtr.Zero : cause.Handle);
 				var __r = _members.InstanceMethods.StartCreateInstance ("(Ljava/lang/Throwable;)V", GetType (), __args);
 				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("(Ljava/lang/Throwable;)V", this, __args);

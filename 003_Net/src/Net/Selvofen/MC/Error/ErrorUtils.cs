@@ -62,7 +62,7 @@ namespace Net.Selvofen.MC.Error
 		{
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue ((e == null) ? IntPtr.Zero : ((global::Java.Lang.Object) e).Handle);
+				__args [0] = new JniArgumentValue ((e == null) ? IntPtr.Zero : e.Handle);
 				// The id string must match the Java name and signature exactly, or the method
 				// lookup fails at call time.
 				var __rm = _members.StaticMethods.InvokeObjectMethod ("getValidityErrorFromException.(Ljava/lang/Exception;)Lnet/selvofen/mc/model/ValidityError;", __args);

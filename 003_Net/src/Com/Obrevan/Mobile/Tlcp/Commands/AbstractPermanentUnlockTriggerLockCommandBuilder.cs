@@ -28,7 +28,7 @@ namespace Com.Obrevan.Mobile.Tlcp.Commands {
 			get { return _members.ManagedPeerType; }
 		}
 
-		protected override Java.Lang.Object RawThis {
+		protected override unsafe Java.Lang.Object RawThis {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.obrevan.mobile.tlcp.commands']/class[@name='AbstractPermanentUnlockTriggerLockCommandBuilder']/method[@name='getThis' and count(parameter)=0]"
 			[Register ("getThis", "()Lcom/obrevan/mobile/tlcp/commands/AbstractCommandBuilder;", "GetGetThisHandler")]
 			get {
@@ -41,7 +41,7 @@ namespace Com.Obrevan.Mobile.Tlcp.Commands {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.obrevan.mobile.tlcp.commands']/class[@name='AbstractPermanentUnlockTriggerLockCommandBuilder']/method[@name='build' and count(parameter)=0]"
 		[Register ("build", "()Ljava/lang/Object;", "GetBuildHandler")]
-		public override global::Java.Lang.Object Build ()
+		public override unsafe global::Java.Lang.Object Build ()
 		{
 			// Java declares build() as returning Object, so the result has no more specific
 			// managed type. Callers cast it to the command type themselves.

@@ -163,7 +163,7 @@ namespace Com.Obrevan.Mobile.Tlcp.Commands {
 			get { return _members.ManagedPeerType; }
 		}
 
-		protected override Java.Lang.Object RawThis {
+		protected override unsafe Java.Lang.Object RawThis {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.obrevan.mobile.tlcp.commands']/class[@name='AbstractTriggerLockCommandBuilder']/method[@name='getThis' and count(parameter)=0]"
 			[Register ("getThis", "()Lcom/obrevan/mobile/tlcp/commands/AbstractCommandBuilder;", "GetGetThisHandler")]
 			get {
@@ -174,7 +174,7 @@ namespace Com.Obrevan.Mobile.Tlcp.Commands {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.obrevan.mobile.tlcp.commands']/class[@name='AbstractTriggerLockCommandBuilder']/method[@name='build' and count(parameter)=0]"
 		[Register ("build", "()Ljava/lang/Object;", "GetBuildHandler")]
-		public override global::Java.Lang.Object Build ()
+		public override unsafe global::Java.Lang.Object Build ()
 		{
 			return global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (_members.InstanceMethods.InvokeAbstractObjectMethod ("build.()Ljava/lang/Object;", this, null).Handle, JniHandleOwnership.TransferLocalRef);
 		}

@@ -7,7 +7,7 @@ using System.Runtime.Versioning;
 
 namespace Net.Selvofen.MC.Ble.Remote {
     [Register ("net/selvofen/mc/ble/remote/RemoteGattCharacteristic", DoNotGenerateAcw=true)]
-    public partial class RemoteGattCharacteristic : global::Java.Lang.Object, global::Net.Selvofen.MC.Ble.Remote.IGenericBluetoothGattCharacteristic {
+    public partial class RemoteGattCharacteristic : global::Java.Lang.Object, global::Net.Selvofen.MC.Ble.IGenericBluetoothGattCharacteristic {
 
         /// <summary>
         /// JNI class handle for net/selvofen/mc/ble/remote/RemoteGattCharacteristic, taken from the

@@ -1,0 +1,39 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Net.Selvofen.MC.Manager {
+
+	[global::Android.Runtime.Register ("net/selvofen/mc/manager/AbstractConfigManagerImpl", DoNotGenerateAcw=true)]
+	public abstract class AbstractConfigManagerImpl : global::Java.Lang.Object {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("net/selvofen/mc/manager/AbstractConfigManagerImpl", typeof (AbstractConfigManagerImpl));
+
+		internal static new IntPtr class_ref {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		protected AbstractConfigManagerImpl (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+		protected abstract string ConfigUri {
+			[Register ("getConfigUri", "()Ljava/lang/String;", "GetGetConfigUriHandler")] get;
+		}
+	}
+}
