@@ -1,4 +1,5 @@
-// Stand-in of the Android host for this machine: the app's Application object.
+// Stand-in of the Android host for this machine: the app's Application object, made by the host
+// (AndroidSystem.StartApplication) before any activity.
 using System;
 using Android.Content;
 using Android.Runtime;
@@ -15,6 +16,9 @@ namespace Android.App
 		public Application (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 		}
+
+		/// <summary>The running application.</summary>
+		public static Context Context { get; internal set; }
 
 		public virtual void OnCreate ()
 		{

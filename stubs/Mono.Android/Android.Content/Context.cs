@@ -1,5 +1,7 @@
-// Stand-in of the Android host for this machine: a context (application or activity).
+// Stand-in of the Android host for this machine: a context (the application or an activity);
+// StartActivity hands the intent to the host (Android.App/AndroidSystem.cs).
 using System;
+using Android.App;
 using Android.Runtime;
 
 namespace Android.Content
@@ -14,5 +16,11 @@ namespace Android.Content
 		protected Context (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 		}
+
+		public virtual Context ApplicationContext => Application.Context;
+
+		public virtual void StartActivity (Intent intent) => AndroidSystem.StartActivity (intent);
+
+		public void StartActivity (Type type) => StartActivity (new Intent (this, type));
 	}
 }

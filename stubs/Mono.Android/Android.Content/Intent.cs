@@ -9,11 +9,9 @@ namespace Android.Content
 	[Flags]
 	public enum ActivityFlags
 	{
-		NewTask = 0x10000000,
 		ClearTop = 0x04000000,
-		ClearTask = 0x00008000,
 		SingleTop = 0x20000000,
-		NoHistory = 0x40000000,
+		NoAnimation = 0x00010000,
 	}
 
 	[Register ("android/content/Intent", DoNotGenerateAcw = true)]

@@ -174,17 +174,12 @@ namespace Java.Interop
 			}
 
 			public unsafe void InvokeVirtualVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Invoke (encodedMember, self, parameters);
-			public unsafe void InvokeAbstractVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Invoke (encodedMember, self, parameters);
-			public unsafe void InvokeNonvirtualVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Invoke (encodedMember, self, parameters);
 			public unsafe bool InvokeVirtualBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => (bool) Invoke (encodedMember, self, parameters);
-			public unsafe bool InvokeAbstractBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => (bool) Invoke (encodedMember, self, parameters);
 			public unsafe int InvokeVirtualInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Convert.ToInt32 (Invoke (encodedMember, self, parameters));
-			public unsafe int InvokeAbstractInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Convert.ToInt32 (Invoke (encodedMember, self, parameters));
 			public unsafe long InvokeVirtualInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Convert.ToInt64 (Invoke (encodedMember, self, parameters));
 			public unsafe double InvokeVirtualDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Convert.ToDouble (Invoke (encodedMember, self, parameters));
 			public unsafe JniObjectReference InvokeVirtualObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Ref (Invoke (encodedMember, self, parameters));
 			public unsafe JniObjectReference InvokeAbstractObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Ref (Invoke (encodedMember, self, parameters));
-			public unsafe JniObjectReference InvokeNonvirtualObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Ref (Invoke (encodedMember, self, parameters));
 		}
 
 		public sealed class JniStaticMethods
@@ -203,8 +198,6 @@ namespace Java.Interop
 
 			public unsafe void InvokeVoidMethod (string encodedMember, JniArgumentValue* parameters) => Invoke (encodedMember, parameters);
 			public unsafe bool InvokeBooleanMethod (string encodedMember, JniArgumentValue* parameters) => (bool) Invoke (encodedMember, parameters);
-			public unsafe int InvokeInt32Method (string encodedMember, JniArgumentValue* parameters) => Convert.ToInt32 (Invoke (encodedMember, parameters));
-			public unsafe long InvokeInt64Method (string encodedMember, JniArgumentValue* parameters) => Convert.ToInt64 (Invoke (encodedMember, parameters));
 			public unsafe JniObjectReference InvokeObjectMethod (string encodedMember, JniArgumentValue* parameters) => Ref (Invoke (encodedMember, parameters));
 		}
 
@@ -227,13 +220,9 @@ namespace Java.Interop
 				return Fields (self).TryGetValue (FieldName (encodedMember), out var v) ? v : Default (encodedMember);
 			}
 
-			public bool GetBooleanValue (string encodedMember, IJavaPeerable self) => (bool) Get (encodedMember, self);
 			public int GetInt32Value (string encodedMember, IJavaPeerable self) => Convert.ToInt32 (Get (encodedMember, self));
-			public long GetInt64Value (string encodedMember, IJavaPeerable self) => Convert.ToInt64 (Get (encodedMember, self));
 			public JniObjectReference GetObjectValue (string encodedMember, IJavaPeerable self) => Ref (Get (encodedMember, self));
-			public void SetValue (string encodedMember, IJavaPeerable self, bool value) => Fields (self) [FieldName (encodedMember)] = value;
 			public void SetValue (string encodedMember, IJavaPeerable self, int value) => Fields (self) [FieldName (encodedMember)] = value;
-			public void SetValue (string encodedMember, IJavaPeerable self, long value) => Fields (self) [FieldName (encodedMember)] = value;
 			public void SetValue (string encodedMember, IJavaPeerable self, JniObjectReference value) => Fields (self) [FieldName (encodedMember)] = Jvm.Get (value.Handle);
 		}
 
@@ -251,10 +240,8 @@ namespace Java.Interop
 			object Get (string encodedMember) => Fields.TryGetValue (FieldName (encodedMember), out var v) ? v : Default (encodedMember);
 
 			public bool GetBooleanValue (string encodedMember) => (bool) Get (encodedMember);
-			public int GetInt32Value (string encodedMember) => Convert.ToInt32 (Get (encodedMember));
 			public JniObjectReference GetObjectValue (string encodedMember) => Ref (Get (encodedMember));
 			public void SetValue (string encodedMember, bool value) => Fields [FieldName (encodedMember)] = value;
-			public void SetValue (string encodedMember, int value) => Fields [FieldName (encodedMember)] = value;
 			public void SetValue (string encodedMember, JniObjectReference value) => Fields [FieldName (encodedMember)] = Jvm.Get (value.Handle);
 		}
 	}

@@ -168,6 +168,24 @@ namespace Java.Interop
 			return value;
 		}
 
+		/// <summary>A C# peer made by the host (the app's Application, its activities), with its own Java object.</summary>
+		public static IJavaObject CreatePeer (Type type)
+		{
+			const BindingFlags all = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+			var wrap = type.GetConstructor (all, null, new[] { typeof (IntPtr), typeof (JniHandleOwnership) }, null);
+			if (type.GetConstructor (all, null, Type.EmptyTypes, null) != null || wrap == null)
+				return (IJavaObject) Activator.CreateInstance (type, true);
+			IntPtr h;
+			lock (objects)
+				h = new IntPtr (++next);
+			var peer = (IJavaObject) wrap.Invoke (new object[] { h, JniHandleOwnership.DoNotTransfer });
+			lock (objects) {
+				objects [h] = peer;
+				handles [peer] = h;
+			}
+			return peer;
+		}
+
 		// Signatures
 
 		public static List<string> ParameterTypes (string signature)
