@@ -62,10 +62,8 @@ namespace Android.Content
 
 		public Intent PutExtra (string name, string value) { Put ().PutString (name, value); return this; }
 		public Intent PutExtra (string name, int value) { Put ().PutInt (name, value); return this; }
-		public Intent PutExtra (string name, long value) { Put ().PutLong (name, value); return this; }
 		public Intent PutExtra (string name, bool value) { Put ().PutBoolean (name, value); return this; }
 		public string GetStringExtra (string name) => Extras?.GetString (name);
 		public int GetIntExtra (string name, int defaultValue) => Extras?.GetInt (name, defaultValue) ?? defaultValue;
-		public bool GetBooleanExtra (string name, bool defaultValue) => Extras?.GetBoolean (name, defaultValue) ?? defaultValue;
 	}
 }

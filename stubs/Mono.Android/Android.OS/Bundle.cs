@@ -15,27 +15,15 @@ namespace Android.OS
 		{
 		}
 
-		public Bundle (Bundle other)
-		{
-			foreach (var v in other.values)
-				values [v.Key] = v.Value;
-		}
-
-		public ICollection<string> KeySet () => values.Keys;
-
 		public bool ContainsKey (string key) => values.ContainsKey (key);
-
-		public Java.Lang.Object Get (string key) => values.TryGetValue (key, out var v) ? v as Java.Lang.Object ?? new Java.Lang.String (v.ToString ()) : null;
 
 		T Read<T> (string key, T defaultValue) => values.TryGetValue (key, out var v) && v is T t ? t : defaultValue;
 
 		public void PutString (string key, string value) => values [key] = value;
 		public void PutInt (string key, int value) => values [key] = value;
-		public void PutLong (string key, long value) => values [key] = value;
 		public void PutBoolean (string key, bool value) => values [key] = value;
 		public string GetString (string key) => Read<string> (key, null);
 		public int GetInt (string key, int defaultValue = 0) => Read (key, defaultValue);
-		public long GetLong (string key, long defaultValue = 0) => Read (key, defaultValue);
 		public bool GetBoolean (string key, bool defaultValue = false) => Read (key, defaultValue);
 	}
 }
