@@ -66,7 +66,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core
             var userConfirmationKeyInBox = true;
             var customCommandData = IsBoxCustomCommandEnabled(box) ? "ABABAPVradeIAQAAFQAAAA==" : null;
 
-            TriggerBox(box.UniqueId, customCommandData, KeyBoxStatus.Close, null, userConfirmationKeyInBox,
+            TriggerBox(box.UniqueId, customCommandData, KeyBoxStatus.Closed, null, userConfirmationKeyInBox,
                 boxResultCallback);
         }
 

@@ -66,7 +66,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.PushNotifications
 
                 if (message != null)
                 {
-                    if (message.MessageDisplay != MessageDisplay.Default)
+                    if (message.MessageDisplay != MessageDisplay.Never)
                     {
                         if (_applicationState.IsAppInForeground)
                         {
@@ -102,7 +102,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.PushNotifications
                         // Key-related messages shown as Default only refresh keys quietly; any
                         // other Default message is dropped.
                         if (message.MessageType == MessageType.KeyInvitationUpdate ||
-                            message.MessageType == MessageType.DigitalKeyUpdate ||
+                            message.MessageType == MessageType.RefreshDigitalKeys ||
                             message.MessageType == MessageType.KeyChanged)
                         {
                             // refresh keys only

@@ -7,6 +7,8 @@ namespace MIDAVO.Digital.Mobile.Core.Enums
         /// </summary>
         Server,
         LocalStorage,
-        Runtime
+        Runtime,
+        Dummy,
+        LocalFile
     }
 }

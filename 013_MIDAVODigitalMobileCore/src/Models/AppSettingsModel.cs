@@ -1,3 +1,5 @@
+using MIDAVO.Digital.Mobile.Core.Models.Invitation;
+
 namespace MIDAVO.Digital.Mobile.Core.Models
 {
     /// <summary>
@@ -10,5 +12,10 @@ namespace MIDAVO.Digital.Mobile.Core.Models
         /// </summary>
         /// <value>The installation id.</value>
         public string InstallationId { get; set; }
+
+        /// <summary>
+        ///     Gets or sets the invitation waiting to be accepted.
+        /// </summary>
+        public InvitationModel Invitation { get; set; }
     }
 }

@@ -35,5 +35,11 @@ namespace MIDAVO.Digital.Mobile.Core.Service.Box
         /// </summary>
         DrawerOpen,
 
+        Error,
+        Unlocked,
+        Locked,
+        TimeOut,
+        WrongAccess,
+        CoverOpen,
     }
 }

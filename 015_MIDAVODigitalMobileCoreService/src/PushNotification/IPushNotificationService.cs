@@ -125,5 +125,13 @@ namespace MIDAVO.Digital.Mobile.Core.Service.PushNotification
         /// Carries no summary; its handling is decided by whichever code consumes the message.
         /// </summary>
         TriggerLock = 17,
+        /// <summary>
+        /// An invitation to a key changed.
+        /// </summary>
+        KeyInvitationUpdate = 18,
+        /// <summary>
+        /// A digital key changed.
+        /// </summary>
+        KeyChanged = 19,
     }
 }

@@ -26,7 +26,17 @@ namespace MIDAVO.Digital.Mobile.Core.Service.Runtime
         /// <summary>
         ///     Specifies that location usage for the app is granted.
         /// </summary>
-        LocationPermitted = 3
+        LocationPermitted = 3,
+
+        /// <summary>
+        ///     Specifies that notifications for the app are allowed.
+        /// </summary>
+        Notifications = 4,
+
+        /// <summary>
+        ///     Specifies that location usage in the background is granted.
+        /// </summary>
+        LegacyBackgroundLocation = 5
     }
 
     /// <summary>

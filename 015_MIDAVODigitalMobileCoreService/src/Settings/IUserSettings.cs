@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using MIDAVO.Digital.Mobile.Core.Base;
 using MIDAVO.Digital.Mobile.Core.Models;
 using MIDAVO.Digital.Mobile.Core.Models.Lab;
 

@@ -66,29 +66,29 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.ViewModel.Error
 
 				   // Bluetooth availability is only shown once permission is granted; without
 				   // permission only the permission row appears.
-				   if (rtState.CheckPrerequisite(RuntimePrerequisite.BlePermission))
+				   if (rtState.CheckPrerequisite(RuntimePrerequisite.BluetoothPermitted))
 				   {
-					   var isBleActive = rtState.CheckPrerequisite(RuntimePrerequisite.BleAvailable);
-					   var preReqModel = new PreReqModel() { Id = RuntimePrerequisite.BleAvailable, Info = isBleActive ? Strings.PrerequisitiesBleActive : Strings.PrerequisitiesBleInactive, StatusOk = isBleActive };
+					   var isBleActive = rtState.CheckPrerequisite(RuntimePrerequisite.BluetoothEnabled);
+					   var preReqModel = new PreReqModel() { Id = RuntimePrerequisite.BluetoothEnabled, Info = isBleActive ? Strings.PrerequisitiesBleActive : Strings.PrerequisitiesBleInactive, StatusOk = isBleActive };
 					   preReqList.Add(preReqModel);
 				   }
 				   else
 				   {
-					   var preReqModel = new PreReqModel() { Id = RuntimePrerequisite.BlePermission, Info = Strings.PrerequisitiesBlePermissionNotGranted, StatusOk = false };
+					   var preReqModel = new PreReqModel() { Id = RuntimePrerequisite.BluetoothPermitted, Info = Strings.PrerequisitiesBlePermissionNotGranted, StatusOk = false };
 					   preReqList.Add(preReqModel);
 				   }
 
 				   // Same pattern for location: the service state is only reported once the
 				   // permission is granted.
-				   if (!rtState.CheckPrerequisite(RuntimePrerequisite.LocationPermission))
+				   if (!rtState.CheckPrerequisite(RuntimePrerequisite.LocationPermitted))
 				   {
-					   var preReqModel = new PreReqModel() { Id = RuntimePrerequisite.LocationPermission, Info = Strings.PrerequisitiesLocationPermissionNotGranted, StatusOk = false };
+					   var preReqModel = new PreReqModel() { Id = RuntimePrerequisite.LocationPermitted, Info = Strings.PrerequisitiesLocationPermissionNotGranted, StatusOk = false };
 					   preReqList.Add(preReqModel);
 				   }
 				   else
 				   {
-					   var isLocationActive = rtState.CheckPrerequisite(RuntimePrerequisite.LocationService);
-					   var preReqModel = new PreReqModel() { Id = RuntimePrerequisite.LocationService, Info = isLocationActive ? Strings.PrerequisitiesLocationActive : Strings.PrerequisitiesLocationInactive, StatusOk = isLocationActive };
+					   var isLocationActive = rtState.CheckPrerequisite(RuntimePrerequisite.LocationEnabled);
+					   var preReqModel = new PreReqModel() { Id = RuntimePrerequisite.LocationEnabled, Info = isLocationActive ? Strings.PrerequisitiesLocationActive : Strings.PrerequisitiesLocationInactive, StatusOk = isLocationActive };
 					   preReqList.Add(preReqModel);
 				   }
 

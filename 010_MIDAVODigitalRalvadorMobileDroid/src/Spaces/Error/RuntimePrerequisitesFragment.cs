@@ -112,7 +112,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Spaces.Error
             if (rtState != null)
             {
                 // When every check passes the button does nothing.
-                if (!rtState.CheckPrerequisite(RuntimePrerequisite.BluetoothActivated))
+                if (!rtState.CheckPrerequisite(RuntimePrerequisite.BluetoothEnabled))
                 {
                     // Open the bluetooth settings
                     Intent intent = new Intent(Android.Provider.Settings.ActionBluetoothSettings);
@@ -128,7 +128,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Spaces.Error
                     // Request permission
                     await CrossPermissions.Current.RequestPermissionAsync<LocationAlwaysPermission>();
                 }
-                else if (!rtState.CheckPrerequisite(RuntimePrerequisite.LocationActivatedCore))
+                else if (!rtState.CheckPrerequisite(RuntimePrerequisite.LocationEnabled))
                 {
                     // Open the location settings
                     Intent intent = new Intent(Android.Provider.Settings.ActionLocationSourceSettings);

@@ -10,7 +10,6 @@ using MIDAVO.Digital.Global.Core.Common.App.Models;
 using MIDAVO.Digital.Global.Core.Common.DataFactoryInterfaces;
 using MIDAVO.Digital.Global.Core.Common.Shared.DataAccess;
 using MIDAVO.Digital.Global.Core.Common.Shared.Models;
-using MIDAVO.Digital.Global.Core.Common.TelemetryInterfaces.PayloadTypes.Device;
 using MIDAVO.Digital.Mobile.Core.Models;
 using MIDAVO.Digital.Mobile.Core.Service.Analytics;
 using MIDAVO.Digital.Mobile.Core.Service.Backend.Cars.Dto;
@@ -136,7 +135,7 @@ namespace MIDAVO.Digital.Mobile.Core.Service.Backend.Cars
                 cars = cars.Where(x => !x.AssignmentEnd.HasValue || now < x.AssignmentEnd.Value).ToList();
                 serviceResult = new ServiceResult<List<CarModel>>(cars)
                 {
-                    Source = DataSources.Cache
+                    Source = DataSources.LocalStorage
                 };
 
                 HttpClientResult hRes = await _appDataFactory.GetCars(userId);
@@ -161,7 +160,7 @@ namespace MIDAVO.Digital.Mobile.Core.Service.Backend.Cars
                         cars = _database?.GetCars();
                         serviceResult = new ServiceResult<List<CarModel>>(cars)
                         {
-                            Source = DataSources.Remote
+                            Source = DataSources.Server
                         };
                         if (cars != null && cars.Any(x => x != null))
                         {

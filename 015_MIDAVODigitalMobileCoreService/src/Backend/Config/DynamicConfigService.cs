@@ -1,12 +1,10 @@
 using System;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
-using MIDAVO.Digital.Global.Core.Common.BusinessLogicLayer;
 using MIDAVO.Digital.Global.Core.Common.DataFactoryInterfaces;
 using MIDAVO.Digital.Global.Core.Common.Shared.DataAccess;
 using MIDAVO.Digital.Mobile.Core.Db;
 using MIDAVO.Digital.Mobile.Core.Enums;
-using MIDAVO.Digital.Mobile.Core.Exceptions;
 using MIDAVO.Digital.Mobile.Core.Models;
 using MIDAVO.Digital.Mobile.Core.Service.Analytics;
 using ResultStatus = MIDAVO.Digital.Global.Core.Common.Shared.DataAccess.ResultStatus;
@@ -82,7 +80,7 @@ namespace MIDAVO.Digital.Mobile.Core.Service.Backend.Config
                     {
                         Created = model.Created,
                         Modified = model.Modified,
-                        Source = DataSources.Httpclient
+                        Source = DataSources.Server
                     };
                 }
             }
@@ -102,7 +100,7 @@ namespace MIDAVO.Digital.Mobile.Core.Service.Backend.Config
                     {
                         Created = model.Created,
                         Modified = model.Modified,
-                        Source = DataSources.LocalDatabase
+                        Source = DataSources.LocalStorage
                     };
                 else
                 {

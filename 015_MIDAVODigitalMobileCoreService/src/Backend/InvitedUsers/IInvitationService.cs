@@ -46,4 +46,6 @@ public enum InvitationResult
     /// Returned when the user already owns the car, so no seat is created.
     /// </summary>
     AlreadyOwner = 3,
+    NetworkError = 4,
+    InvalidLink = 5,
 }

@@ -47,7 +47,7 @@ namespace MIDAVO.Digital.Mobile.Core.Service.Backend.InvitedUsers
                 invitedUsers = _database.GetInvitedUsers(carId);
                 serviceResult = new ServiceResult<List<InvitedUser>>(invitedUsers)
                 {
-                    Source = DataSources.LocalDatabase
+                    Source = DataSources.LocalStorage
                 };
 
                 // The local list is read first so that a failed or throwing backend call still
@@ -65,7 +65,7 @@ namespace MIDAVO.Digital.Mobile.Core.Service.Backend.InvitedUsers
                     invitedUsers = _database.GetInvitedUsers(carId);
                     serviceResult = new ServiceResult<List<InvitedUser>>(invitedUsers)
                     {
-                        Source = DataSources.Httpclient
+                        Source = DataSources.Server
                     };
 
                    

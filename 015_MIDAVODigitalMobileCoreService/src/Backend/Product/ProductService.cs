@@ -56,7 +56,7 @@ namespace MIDAVO.Digital.Mobile.Core.Service.Backend.Product
 
                 // A failure or an empty body gives an empty list, never null. Callers cannot tell
                 // this apart from a server that has no firmware entries.
-                if (fwListResult.Status == ResultStatus.RequestFailed || fwList == null)
+                if (fwListResult.Status == ResultStatus.Error || fwList == null)
                 {
                     return new ServiceResult<List<BoxFirmwareInfo>>(
                         new List<BoxFirmwareInfo>());

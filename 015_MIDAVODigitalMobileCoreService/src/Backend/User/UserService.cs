@@ -169,7 +169,7 @@ namespace MIDAVO.Digital.Mobile.Core.Service.Backend.User
                 var httpResultSend =
                     await this._appDataFactory.UpdateUserProfile(azureObjectId, dto);
 
-                if (httpResultSend.Status == ResultStatus.RequestSuccessful)
+                if (httpResultSend.Status == ResultStatus.Ok)
                 {
                     // The backend response is written to the local database first and then read
                     // back. The caller therefore gets the stored copy, not the deserialized
@@ -229,7 +229,7 @@ namespace MIDAVO.Digital.Mobile.Core.Service.Backend.User
                         .GetEndUserByObjectId_App(
                             azureId);
 
-                if (result.Status == ResultStatus.RequestSuccessful)
+                if (result.Status == ResultStatus.Ok)
                 {
                     var userModel =
                         JsonConvert.DeserializeObject<UserModel>(result.Data);
@@ -258,7 +258,7 @@ namespace MIDAVO.Digital.Mobile.Core.Service.Backend.User
                         serviceResult =
                             new ServiceResult<UserModel>(user)
                             {
-                                Source = DataSources.Database,
+                                Source = DataSources.LocalStorage,
                                 Created = user.Created,
                                 Modified = user.Modified
                             };
@@ -291,7 +291,7 @@ namespace MIDAVO.Digital.Mobile.Core.Service.Backend.User
                     serviceResult =
                         new ServiceResult<UserModel>(cachedUser)
                         {
-                            Source = DataSources.Database,
+                            Source = DataSources.LocalStorage,
                             Created = cachedUser.Created,
                             Modified = cachedUser.Modified
                         };
@@ -364,7 +364,7 @@ namespace MIDAVO.Digital.Mobile.Core.Service.Backend.User
                     }
 
                     result =
-                        new HttpServiceResult<bool>(ResultStatus.RequestSuccessful == httpClientResult.Status)
+                        new HttpServiceResult<bool>(ResultStatus.Ok == httpClientResult.Status)
                         {
                             HttpStatusCode = httpClientResult.HttpStatusCode,
                             Message = httpClientResult.Message
@@ -398,7 +398,7 @@ namespace MIDAVO.Digital.Mobile.Core.Service.Backend.User
                 serviceResult =
                     new ServiceResult<UserModel>(user)
                     {
-                        Source = DataSources.Database,
+                        Source = DataSources.LocalStorage,
                         Created = user.Created,
                         Modified = user.Modified
                     };
@@ -421,7 +421,7 @@ namespace MIDAVO.Digital.Mobile.Core.Service.Backend.User
                 var result =
                     await this._appDataFactory.GetOAuthToken(obrevanUserId);
 
-                if (result.Status == ResultStatus.RequestSuccessful)
+                if (result.Status == ResultStatus.Ok)
                 {
                     var token =
                         JsonConvert.DeserializeObject<string>(result.Data);
@@ -507,7 +507,7 @@ namespace MIDAVO.Digital.Mobile.Core.Service.Backend.User
                         receiverType,
                         registrationToken);
 
-                if (ResultStatus.RequestSuccessful == result.Status)
+                if (ResultStatus.Ok == result.Status)
                 {
                     serviceResult =
                         new ServiceResult<bool>(true);
@@ -557,7 +557,7 @@ namespace MIDAVO.Digital.Mobile.Core.Service.Backend.User
                             installationId,
                             json);
 
-                    if (httpClientResult.Status == ResultStatus.RequestSuccessful)
+                    if (httpClientResult.Status == ResultStatus.Ok)
                     {
                         result =
                             new ServiceResult<bool>(true);
@@ -599,7 +599,7 @@ namespace MIDAVO.Digital.Mobile.Core.Service.Backend.User
                             userId,
                             installationId);
 
-                    if (httpClientResult.Status == ResultStatus.RequestSuccessful)
+                    if (httpClientResult.Status == ResultStatus.Ok)
                     {
                         result =
                             new ServiceResult<bool>(true);
@@ -644,7 +644,7 @@ namespace MIDAVO.Digital.Mobile.Core.Service.Backend.User
                         oldPassword,
                         newPassword);
 
-                if (httpClientResult.Status == ResultStatus.RequestSuccessful)
+                if (httpClientResult.Status == ResultStatus.Ok)
                 {
                     result =
                         new ServiceResult<bool>(true);
@@ -694,7 +694,7 @@ namespace MIDAVO.Digital.Mobile.Core.Service.Backend.User
                 var httpClientResult =
                     await _appDataFactory.ChangeEndUserPermissions(permission);
 
-                if (ResultStatus.RequestSuccessful == httpClientResult.Status)
+                if (ResultStatus.Ok == httpClientResult.Status)
                 {
                     result =
                         new ServiceResult<bool>(true);
@@ -736,7 +736,7 @@ namespace MIDAVO.Digital.Mobile.Core.Service.Backend.User
                             carId,
                             userIds.ToArray());
 
-                    if (ResultStatus.RequestSuccessful == httpClientResult.Status)
+                    if (ResultStatus.Ok == httpClientResult.Status)
                     {
                         result =
                             new ServiceResult<bool>(true);

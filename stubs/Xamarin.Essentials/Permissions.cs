@@ -1,0 +1,50 @@
+// Stand-in of Xamarin.Essentials' Permissions for this machine (the served package throws on
+// net10.0): the permission states a device holds, one per permission, granted unless set
+// otherwise. Only the members the app calls.
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+
+namespace Xamarin.Essentials
+{
+    public enum PermissionStatus
+    {
+        Unknown,
+        Denied,
+        Disabled,
+        Granted,
+        Restricted
+    }
+
+    public static class Permissions
+    {
+        private static readonly Dictionary<Type, PermissionStatus> States = new Dictionary<Type, PermissionStatus>();
+
+        public static Task<PermissionStatus> CheckStatusAsync<TPermission>() where TPermission : BasePermission, new()
+        {
+            lock (States)
+            {
+                return Task.FromResult(States.TryGetValue(typeof(TPermission), out var status) ? status : PermissionStatus.Granted);
+            }
+        }
+
+        /// <summary>
+        /// What the user answered on this device for <typeparamref name="TPermission"/>.
+        /// </summary>
+        public static void SetStatus<TPermission>(PermissionStatus status) where TPermission : BasePermission
+        {
+            lock (States)
+            {
+                States[typeof(TPermission)] = status;
+            }
+        }
+
+        public abstract class BasePermission
+        {
+        }
+
+        public class LocationWhenInUse : BasePermission
+        {
+        }
+    }
+}
