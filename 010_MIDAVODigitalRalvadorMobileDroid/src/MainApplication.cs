@@ -129,6 +129,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App {
             var cfgsrv = Container.Resolve<IConfigurationService>();
             var tpprovider = Container.Resolve<Core.Tk.IObrevanAccessTokenProvider>();
             var baseurl = cfgsrv.ObrevanServiceBaseUrl;
+            MIDAVO.Digital.Mobile.Core.Service.Auth.ObrevanTokenExchangeManager.TokenUrl = cfgsrv.ObrevanTokenUrl;
             this.Initialize(this, cfgsrv, tpprovider, baseurl);
         }
 

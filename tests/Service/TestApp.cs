@@ -28,6 +28,7 @@ using MIDAVO.Digital.Mobile.Core.Service.Session;
 using MIDAVO.Digital.Mobile.Core.Service.Settings;
 using Newtonsoft.Json;
 using SQLite;
+using IHttpClientFactory = MIDAVO.Digital.Mobile.Core.Service.Platform.IHttpClientFactory;
 
 namespace Ralvador.Tests.Service;
 
@@ -118,13 +119,14 @@ public class TestKeyBoxService : IKeyBoxService
 
 /// <summary>
 /// The service layer joined as the app's container joins it, on databases in a temp folder and
-/// the fake backend behind 012's ApimHttpClient.
+/// the fake backend (or, given its address, the stand-in backend) behind 012's ApimHttpClient.
 /// </summary>
 public sealed class TestApp : IDisposable, ISQLiteConnectionProvider, ISQLiteEventCacheConnectionProvider,
     ISQLiteLocationCacheConnectionProvider, ISQLiteLoggerConnectionProvider, IConfigurationService, IHttpClientFactory
 {
     public const string ObjectId = "59922ab8-cfe7-4661-95b6-e91974e44b26";
     private readonly string _dir = Directory.CreateTempSubdirectory("ralvador").FullName;
+    private readonly string _backendUri;
 
     public readonly FakeBackend Backend = new();
     public readonly TestAnalytics Analytics = new();
@@ -139,8 +141,9 @@ public sealed class TestApp : IDisposable, ISQLiteConnectionProvider, ISQLiteEve
     public readonly TestPushService Push;
     public readonly SessionService Session;
 
-    public TestApp(IOAuthService oAuthService = null)
+    public TestApp(IOAuthService oAuthService = null, string backendUri = null)
     {
+        _backendUri = backendUri;
         oAuthService ??= new OAuthServiceStub();
         Database = new Database(this);
         EventCache = new EventCache(this);
@@ -176,16 +179,17 @@ public sealed class TestApp : IDisposable, ISQLiteConnectionProvider, ISQLiteEve
     public SQLiteConnection GetEventCacheConnection() => Open("events.db");
     public SQLiteConnection GetLocationCacheConnection() => Open("locations.db");
     public SQLiteConnection GetLoggerConnection() => Open("log.db");
-    public HttpClient Create() => new(Backend, false);
+    public HttpClient Create() => _backendUri == null ? new(Backend, false) : new();
 
-    public string ApiManagementBaseUri => "http://127.0.0.1:5005";
-    public string ApiManagementSubscriptionKey => "key";
+    public string ApiManagementBaseUri => _backendUri ?? "http://127.0.0.1:5005";
+    public string ApiManagementSubscriptionKey => "local-stand-in-key";
     public string B2CClientId => null;
     public string B2CUserFlowSignUpSignIn => null;
     public string B2CUserFlowPasswordReset => null;
     public string B2CAuthority => null;
     public string ObrevanServiceBaseUrl => null;
     public string ObrevanTenantId => null;
+    public string ObrevanTokenUrl => _backendUri + "/connect/token";
     public string ObrevanBleUuid => null;
     public string LatestFirmwareVersion => null;
     public long LatestFirmwareVersionCode => 0;

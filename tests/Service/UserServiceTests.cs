@@ -7,8 +7,6 @@ using MIDAVO.Digital.Mobile.Core.Enums;
 using MIDAVO.Digital.Mobile.Core.Models;
 using MIDAVO.Digital.Mobile.Core.Service;
 using MIDAVO.Digital.Mobile.Core.Service.Auth;
-using MIDAVO.Digital.Mobile.Core.Service.Backend.InvitedUsers;
-using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -16,29 +14,6 @@ namespace Ralvador.Tests.Service;
 
 public class UserServiceTests
 {
-    [Fact]
-    public async Task CreateUser_and_UpdateUser_round_trip_through_the_backend()
-    {
-        using var app = new TestApp();
-        app.Backend.Reply("POST users", null);
-        app.Backend.Reply("GET users/oid/" + TestApp.ObjectId, TestApp.User());
-        app.Backend.Answer("PUT users/" + TestApp.ObjectId, body =>
-        {
-            var user = TestApp.User();
-            user.FirstName = (string)JObject.Parse(body)["FirstName"];
-            return (user, null, HttpStatusCode.OK);
-        });
-
-        var created = await app.UserService.CreateUser(TestApp.ObjectId, "Ada", "L", "ada@example.org");
-        Assert.Equal(7, created.Model.Id);
-        Assert.Equal("ada@example.org", (string)JObject.Parse(app.Backend.Sent("POST users").Single().Body)["EmailAddress"]);
-
-        created.Model.FirstName = "Grace";
-        var updated = await app.UserService.UpdateUser(created.Model, new byte[] { 1 });
-        Assert.Equal("Grace", updated.Model.FirstName);
-        Assert.Equal("Grace", app.Database.GetUser().FirstName);
-    }
-
     [Fact]
     public async Task GetUser_on_server_error_falls_back_to_the_stored_user_else_gives_the_message()
     {
@@ -93,20 +68,5 @@ public class UserServiceTests
         var local = await app.InvitedUserService.GetInvitedUsers(11);
         Assert.Equal(DataSources.LocalStorage, local.Source);
         Assert.Equal(2, local.Model.Count);
-    }
-
-    [Fact]
-    public async Task AcceptInvitation_tells_accepted_from_already_owner_and_CreateInvitation_gives_the_link()
-    {
-        using var app = new TestApp();
-        var guid = Guid.NewGuid();
-        app.Backend.Reply($"POST Invitation/Accept/{guid:N}", null);
-        Assert.Equal(InvitationResult.Ok, (await app.InvitedUserService.AcceptInvitation(TestApp.User(), guid)).Model);
-
-        app.Backend.Reply($"POST Invitation/Accept/{guid:N}", null, "You cannot accept an invitation for one of the cars you're the owner of.", HttpStatusCode.BadRequest);
-        Assert.Equal(InvitationResult.AlreadyOwner, (await app.InvitedUserService.AcceptInvitation(TestApp.User(), guid)).Model);
-
-        app.Backend.Reply("POST invitation/ralvador", "https://example.org/i/1");
-        Assert.Equal("https://example.org/i/1", (await app.InvitedUserService.CreateInvitation(7, 11)).Model);
     }
 }

@@ -12,6 +12,9 @@ namespace MIDAVO.Digital.Mobile.Core.Service.Auth;
 /// </summary>
 public class ObrevanTokenExchangeManager
 {
+    /// <summary>The token endpoint; the app sets it from IConfigurationService.ObrevanTokenUrl at start.</summary>
+    public static string TokenUrl { get; set; } = "https://login.obrevan.com/connect/token";
+
     public async Task<string?> ExchangeTokenAsync(string idToken, CancellationToken cancellationToken)
     {
         // Returns null for an empty ID token or a non-success status code.
@@ -20,7 +23,7 @@ public class ObrevanTokenExchangeManager
         if (!string.IsNullOrEmpty(idToken))
         {
             // Url + Headers + Request Body
-            var request = new HttpRequestMessage(HttpMethod.Post, "https://login.obrevan.com/connect/token");
+            var request = new HttpRequestMessage(HttpMethod.Post, TokenUrl);
             // Content-Type is a content header, so this unchecked add does not set it;
             // FormUrlEncodedContent already sets it.
             request.Headers.TryAddWithoutValidation("Content-Type", "application/x-www-form-urlencoded");

@@ -21,6 +21,11 @@ namespace MIDAVO.Digital.Mobile.Core.Service.Configuration
 
         string ObrevanTenantId { get; }
 
+        /// <summary>
+        /// The lock vendor's token exchange endpoint (ObrevanTokenExchangeManager.TokenUrl).
+        /// </summary>
+        string ObrevanTokenUrl { get; }
+
         string ObrevanBleUuid { get; }
 
         string LatestFirmwareVersion { get; }
