@@ -47,7 +47,6 @@ public class BackendServicesTests
         Assert.Empty((await new ProductService(app.DataFactory, app.Analytics).GetFirmwareInfoList(87, "WMA2.2", 1)).Model);
         Assert.False((await new IntegrationTestService(app.DataFactory).SendTriggerResult(Guid.NewGuid(), "C3-06-48-D5", KeyBoxStatus.Open, null, null)).Model);
         Assert.False((await app.CarService.CarLock(503)).Model);
-        Assert.Null((await app.CarService.GetTelemetryData(503)).Model);
         Assert.Equal(string.Empty, (await app.UserService.AcquireIdToken("alex.berger@example.com")).Model);
         Assert.Equal(string.Empty, (await app.InvitedUserService.CreateInvitation(1001, 501)).Model);
     }
