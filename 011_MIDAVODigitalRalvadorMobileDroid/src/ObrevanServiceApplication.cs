@@ -21,6 +21,10 @@ using MIDAVO.Digital.Mobile.Core.Service.Platform;
 using MIDAVO.Digital.Mobile.Core.Service.Session;
 using MIDAVO.Digital.Ralvador.Mobile.Core.Devices.BoxVersion3;
 using Exception = System.Exception;
+using Status = Com.Ralvador.Tapkeywrapperlib.Status;
+using LockState = MIDAVO.Digital.Ralvador.Mobile.Droid.Core.Tk.Internal.Legacy.LockState;
+using CommandResult = MIDAVO.Digital.Ralvador.Mobile.Droid.Core.Tk.Internal.Legacy.CommandResult;
+using KeyInformation = MIDAVO.Digital.Ralvador.Mobile.Droid.Core.Tk.Internal.Legacy.KeyInformation;
 
 namespace MIDAVO.Digital.Ralvador.Mobile.Droid.Core.Tk
 {
@@ -286,7 +290,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.Core.Tk
 
                         if (result != null)
                         {
-                            if (StatusCode.LockCommandResultSuccess == result.CommandResultCode)
+                            if (StatusCode.Success == result.CommandResultCode)
                             {
                                 var feedbackData = result.ResponseData;
                                 if (feedbackData != null && feedbackData.Length > 0)

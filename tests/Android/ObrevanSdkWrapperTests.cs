@@ -5,6 +5,7 @@ using Xunit;
 
 namespace Ralvador.Tests.Android
 {
+	[Collection ("Java sides")]
 	public class ObrevanSdkWrapperTests
 	{
 		const string Wrapper = "com/ralvador/tapkeywrapperlib/ObrevanSdkWrapper";
@@ -60,7 +61,7 @@ namespace Ralvador.Tests.Android
 		[Fact]
 		public void A_class_without_Java_side_fails_as_a_missing_class ()
 		{
-			Assert.Throws<Java.Lang.NoClassDefFoundError> (() => new UserIdentity ("wma.oauth", "token"));
+			Assert.Throws<Java.Lang.NoClassDefFoundError> (() => new Logging ());
 		}
 	}
 }

@@ -61,6 +61,14 @@ namespace Java.Lang
 			Jvm.RemovePeer (handle, this);
 		}
 
+		public static explicit operator int (Object value) => Convert.ToInt32 (Jvm.Get (value.Handle));
+
+		public static explicit operator string (Object value) => value?.ToString ();
+
+		public static explicit operator byte[] (Object value) => value == null ? null : (byte[]) Jvm.Get (value.Handle);
+
+		public static explicit operator Object (string value) => value == null ? null : new String (value);
+
 		public override string ToString ()
 		{
 			var java = handle == IntPtr.Zero ? null : Jvm.Get (handle);
