@@ -118,6 +118,12 @@ namespace Acr.UserDialogs
         }
     }
 
+    public interface IProgressDialog
+    {
+        int PercentComplete { get; set; }
+        void Hide();
+    }
+
     public interface IUserDialogs
     {
         void ShowLoading(string title = null);
@@ -125,6 +131,8 @@ namespace Acr.UserDialogs
         IDisposable Alert(string message, string title = null, string okText = null);
         IDisposable Alert(AlertConfig config);
         Task AlertAsync(AlertConfig config, CancellationToken? cancelToken = null);
+        Task AlertAsync(string message, string title = null, string okText = null, CancellationToken? cancelToken = null);
+        IProgressDialog Progress(string title = null);
         Task<bool> ConfirmAsync(ConfirmConfig config, CancellationToken? cancelToken = null);
         Task<string> ActionSheetAsync(string title, string cancel, string destructive, CancellationToken? cancelToken = null, params string[] buttons);
         IDisposable Toast(string title, TimeSpan? dismissTimer = null);
@@ -151,6 +159,19 @@ namespace Acr.UserDialogs
         public Task AlertAsync(AlertConfig config, CancellationToken? cancelToken = null) =>
             Open("Alert", config.Title, config.Message, config.AndroidStyleId, cancelToken, config.OkText);
 
+        public Task AlertAsync(string message, string title = null, string okText = null, CancellationToken? cancelToken = null) =>
+            AlertAsync(new AlertConfig { Message = message, Title = title, OkText = okText ?? "Ok" }, cancelToken);
+
+        /// <summary>
+        /// A progress dialog takes the loading indicator's place in DialogLog, with its percentage.
+        /// </summary>
+        public IProgressDialog Progress(string title = null)
+        {
+            var dialog = new ProgressDialog(title);
+            dialog.PercentComplete = 0;
+            return dialog;
+        }
+
         public async Task<bool> ConfirmAsync(ConfirmConfig config, CancellationToken? cancelToken = null) =>
             config.OkText == await Open("Confirm", config.Title, config.Message, config.AndroidStyleId, cancelToken, config.OkText, config.CancelText);
 
@@ -174,6 +195,26 @@ namespace Acr.UserDialogs
             var dialog = DialogLog.Add(new ShownDialog { Kind = kind, Title = title, Message = message, StyleId = styleId, Buttons = buttons });
             cancelToken?.Register(() => dialog.Reply.TrySetCanceled());
             return dialog.Reply.Task;
+        }
+
+        private class ProgressDialog : IProgressDialog
+        {
+            private readonly string _title;
+            private int _percentComplete;
+
+            public ProgressDialog(string title) => _title = title;
+
+            public int PercentComplete
+            {
+                get => _percentComplete;
+                set
+                {
+                    _percentComplete = value;
+                    DialogLog.Loading = $"{_title} {value}%";
+                }
+            }
+
+            public void Hide() => DialogLog.Loading = null;
         }
 
         private class Closer : IDisposable

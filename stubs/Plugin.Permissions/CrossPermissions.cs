@@ -1,12 +1,45 @@
-// Stand-in of Plugin.Permissions for this machine. The service layer only checks that the
-// plugin is there (CrossPermissions.Current); permission states live in the
-// Xamarin.Essentials stand-in.
+// Stand-in of Plugin.Permissions for this machine. Permission states live in the
+// Xamarin.Essentials stand-in; each permission here reads and asks for its Essentials
+// counterpart. Only the members the app calls.
+using System.Threading.Tasks;
 using Plugin.Permissions.Abstractions;
+using Essentials = Xamarin.Essentials;
 
 namespace Plugin.Permissions
 {
+    public abstract class BasePermission
+    {
+        internal abstract Task<Essentials.PermissionStatus> CheckAsync();
+
+        internal abstract Task<Essentials.PermissionStatus> RequestAsync();
+    }
+
+    public abstract class EssentialsPermission<T> : BasePermission where T : Essentials.Permissions.BasePermission, new()
+    {
+        internal override Task<Essentials.PermissionStatus> CheckAsync() => Essentials.Permissions.CheckStatusAsync<T>();
+
+        internal override Task<Essentials.PermissionStatus> RequestAsync() => Essentials.Permissions.RequestAsync<T>();
+    }
+
+    public class CameraPermission : EssentialsPermission<Essentials.Permissions.Camera>
+    {
+    }
+
+    public class StoragePermission : EssentialsPermission<Essentials.Permissions.StorageWrite>
+    {
+    }
+
+    public class PhotosPermission : EssentialsPermission<Essentials.Permissions.Photos>
+    {
+    }
+
     public class PermissionsImplementation : IPermissions
     {
+        public async Task<PermissionStatus> CheckPermissionStatusAsync<T>() where T : BasePermission, new() =>
+            (PermissionStatus)await new T().CheckAsync();
+
+        public async Task<PermissionStatus> RequestPermissionAsync<T>() where T : BasePermission, new() =>
+            (PermissionStatus)await new T().RequestAsync();
     }
 
     public static class CrossPermissions
@@ -17,7 +50,20 @@ namespace Plugin.Permissions
 
 namespace Plugin.Permissions.Abstractions
 {
+    /// <summary>Same members, in the same order, as Xamarin.Essentials.PermissionStatus.</summary>
+    public enum PermissionStatus
+    {
+        Unknown,
+        Denied,
+        Disabled,
+        Granted,
+        Restricted
+    }
+
     public interface IPermissions
     {
+        Task<PermissionStatus> CheckPermissionStatusAsync<T>() where T : BasePermission, new();
+
+        Task<PermissionStatus> RequestPermissionAsync<T>() where T : BasePermission, new();
     }
 }

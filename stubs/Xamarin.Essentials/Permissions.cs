@@ -29,6 +29,12 @@ namespace Xamarin.Essentials
         }
 
         /// <summary>
+        /// Asking gives the state the user answers with on this device (see SetStatus).
+        /// </summary>
+        public static Task<PermissionStatus> RequestAsync<TPermission>() where TPermission : BasePermission, new() =>
+            CheckStatusAsync<TPermission>();
+
+        /// <summary>
         /// What the user answered on this device for <typeparamref name="TPermission"/>.
         /// </summary>
         public static void SetStatus<TPermission>(PermissionStatus status) where TPermission : BasePermission
@@ -44,6 +50,18 @@ namespace Xamarin.Essentials
         }
 
         public class LocationWhenInUse : BasePermission
+        {
+        }
+
+        public class Camera : BasePermission
+        {
+        }
+
+        public class StorageWrite : BasePermission
+        {
+        }
+
+        public class Photos : BasePermission
         {
         }
     }

@@ -135,7 +135,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.ViewModel.Auth
             var check = await _permissionService.CheckNotificationPermissionsAsync();
             if (check)
             {
-                var status = await Permissions.CheckStatusAsync<Permissions.LocationWhenInUse>();
+                var status = await Xamarin.Essentials.Permissions.CheckStatusAsync<Xamarin.Essentials.Permissions.LocationWhenInUse>();
                 check = (status == PermissionStatus.Granted);
             }
 

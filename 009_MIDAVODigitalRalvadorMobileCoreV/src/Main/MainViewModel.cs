@@ -21,7 +21,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.ViewModel.Main
     /// <summary>
     /// The main view model.
     /// </summary>
-    public partial class MainViewModel : Infrastructure.ViewModel
+    public partial class MainViewModel : ViewModel
     {
         #region Static Fields and Constants
 

@@ -72,14 +72,14 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.ViewModel.Onboarding
         [RelayCommand]
         public async Task LoginAsync()
         {
-            await NavigationManager.NavigateToAsync<LoginViewModel>(argument: "login");
+            await NavigationManager.NavigateToAsync<LoginViewModel>(payload: "login");
         }
 
         [RelayCommand]
         public async Task RegisterAsync()
         {
             // Same target as login. Only the navigation argument differs.
-            await NavigationManager.NavigateToAsync<LoginViewModel>(argument: "registration");
+            await NavigationManager.NavigateToAsync<LoginViewModel>(payload: "registration");
         }
 
         #endregion

@@ -5,7 +5,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using CommunityToolkit.Mvvm.ComponentModel;
 using MIDAVO.Digital.Ralvador.Mobile.Core.Infrastructure;
-using MIDAVO.Digital.Ralvador.Mobile.Core.Infrastructure.Dashboard.Services;
 using MIDAVO.Digital.Mobile.Core.Enums;
 using MIDAVO.Digital.Mobile.Core.Service.Bluetooth;
 using MIDAVO.Digital.Mobile.Core.Service.Session;

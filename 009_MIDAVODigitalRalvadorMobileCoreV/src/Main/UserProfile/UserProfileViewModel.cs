@@ -13,7 +13,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.ViewModel.Main.UserProfile
     /// <summary>
     /// The user profile view model.
     /// </summary>
-    public partial class UserProfileViewModel : Infrastructure.ViewModel
+    public partial class UserProfileViewModel : ViewModel
     {
         #region Fields
 

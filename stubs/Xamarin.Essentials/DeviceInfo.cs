@@ -1,0 +1,26 @@
+// Stand-in of Xamarin.Essentials' DeviceInfo and MainThread for this machine: the device is this
+// machine (OS version read from it), a physical device unless set otherwise; the app's main
+// thread is the thread that calls in. Only the members the app calls.
+using System;
+
+namespace Xamarin.Essentials
+{
+    public enum DeviceType
+    {
+        Unknown,
+        Physical,
+        Virtual
+    }
+
+    public static class DeviceInfo
+    {
+        public static string VersionString { get; set; } = Environment.OSVersion.Version.ToString();
+
+        public static DeviceType DeviceType { get; set; } = DeviceType.Physical;
+    }
+
+    public static class MainThread
+    {
+        public static void BeginInvokeOnMainThread(Action action) => action();
+    }
+}
