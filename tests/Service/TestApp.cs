@@ -139,7 +139,7 @@ public sealed class TestApp : IDisposable, ISQLiteConnectionProvider, ISQLiteEve
     public readonly TestPushService Push;
     public readonly SessionService Session;
 
-    public TestApp(IOAuthService oAuthService = null)
+    public TestApp(IOAuthService oAuthService = null, IKeyBoxService keyBox = null)
     {
         oAuthService ??= new OAuthServiceStub();
         Database = new Database(this);
@@ -153,7 +153,7 @@ public sealed class TestApp : IDisposable, ISQLiteConnectionProvider, ISQLiteEve
         UserSettings = new UserSettings(Database);
         Push = new TestPushService(UserService, UserSettings);
         var location = new TestLocationService(Analytics, CarService, locationCache);
-        Session = new SessionService(oAuthService, UserService, KeyBox, CarService, InvitedUserService, Database,
+        Session = new SessionService(oAuthService, UserService, keyBox ?? KeyBox, CarService, InvitedUserService, Database,
             new DynamicConfigService(DataFactory, Database, Analytics), new DataSyncService(EventCache, locationCache, CarService, Analytics),
             location, Push, UserSettings, new AppSettings(Database), Analytics, device, new Logger(this));
         Analytics.SessionService = Session;
