@@ -6,6 +6,8 @@ namespace MIDAVO.Digital.Mobile.Core.Db.Entities
     /// </summary>
     class AppSettingsEntity : BaseEntity
     {
+        [PrimaryKey]
+        public int Id { get; set; }
         public string Json { get; set; }
     }
 }
