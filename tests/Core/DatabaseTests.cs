@@ -38,6 +38,17 @@ namespace Ralvador.Tests.Core
             Assert.Equal("Renamed", _db.GetCar(2).Name);
             Assert.Equal("9B-09-40-E8", _db.GetCar(1).BoxId());
             Assert.Null(_db.GetCar(42));
+            Assert.False(_db.GetCar(1).HasCarApi);
+        }
+
+        [Fact]
+        public void A_car_api_car_keeps_its_car_api_through_the_database()
+        {
+            _db.CreateOrUpdateCar(new CarModel { Id = 3, ProductAssignments = new List<Product>
+                { new Product { Type = new ProductType { Id = ProductTypes.CarApi } } } });
+
+            Assert.True(_db.GetCar(3).HasCarApi);
+            Assert.Equal("", _db.GetCar(3).BoxId());
         }
 
         [Fact]

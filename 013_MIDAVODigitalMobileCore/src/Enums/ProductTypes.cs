@@ -7,7 +7,6 @@ namespace MIDAVO.Digital.Mobile.Core.Enums
         /// </summary>
         Box = 1,
         Dongle = 2,
-        BoxUnassigned = 3,
         Hardware = 4,
         Demo = 5,
         CarApi = 99

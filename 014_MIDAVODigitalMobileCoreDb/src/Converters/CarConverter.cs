@@ -90,7 +90,7 @@ namespace MIDAVO.Digital.Mobile.Core.Db.Converters
                         model.ProductAssignments.Add(new Product
                         {
                             UniqueId = null,
-                            Type = new ProductType { Id = Enums.ProductTypes.BoxUnassigned },
+                            Type = new ProductType { Id = Enums.ProductTypes.CarApi },
                             FirmwareVersion = null,
                         });
                     }
@@ -166,7 +166,7 @@ namespace MIDAVO.Digital.Mobile.Core.Db.Converters
                     // Only the first box or unassigned box is kept, and products with a null Type
                     // are skipped. ProductType takes the numeric enum value, so an unassigned box
                     // should map to the 99 checked in ToModel.
-                    var boxProduct = model.ProductAssignments?.Where(x => x.Type != null).FirstOrDefault(x => Enums.ProductTypes.Box == x.Type.Id || Enums.ProductTypes.BoxUnassigned == x.Type.Id);
+                    var boxProduct = model.ProductAssignments?.Where(x => x.Type != null).FirstOrDefault(x => Enums.ProductTypes.Box == x.Type.Id || Enums.ProductTypes.CarApi == x.Type.Id);
 
                     // The column is reset before the check, so a car without a box stores an empty
                     // string. ToModel treats an empty string as no box.
