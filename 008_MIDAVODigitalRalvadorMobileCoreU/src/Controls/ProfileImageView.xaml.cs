@@ -10,7 +10,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.UI.Controls
         public static BindableProperty CommandProperty = BindableProperty.Create(
             propertyName: "Command",
             returnType: typeof(ICommand),
-            declaringType: typeof(CircleImageView),
+            declaringType: typeof(ProfileImageView),
             defaultValue: default(ICommand),
             defaultBindingMode: BindingMode.OneWay,
             propertyChanged: CommandPropertyChanged);
@@ -26,7 +26,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.UI.Controls
         public static BindableProperty TextProperty = BindableProperty.Create(
             propertyName: "Text",
             returnType: typeof(string),
-            declaringType: typeof(CircleImageView),
+            declaringType: typeof(ProfileImageView),
             defaultValue: default(string),
             defaultBindingMode: BindingMode.OneWay,
             propertyChanged: TextPropertyChanged);

@@ -25,5 +25,23 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.UI.Extensions
 
             return parent.FindParent<T>();
         }
+
+        /// <summary>
+        /// Walks up the parent chain and returns the nearest ancestor's BindingContext that is a
+        /// T; null when none is.
+        /// </summary>
+        public static T FindParentBindingContext<T>(this Element view)
+            where T : class
+        {
+            for (var parent = view?.Parent; parent != null; parent = parent.Parent)
+            {
+                if (parent.BindingContext is T context)
+                {
+                    return context;
+                }
+            }
+
+            return null;
+        }
     }
 }

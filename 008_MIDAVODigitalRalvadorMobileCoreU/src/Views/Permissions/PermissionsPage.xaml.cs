@@ -2,7 +2,6 @@ using Xamarin.Forms.Xaml;
 
 namespace MIDAVO.Digital.Ralvador.Mobile.Core.UI.Views.Permissions
 {
-    [XamlFilePath("Views/Permissions/PermissionsPage.xaml")]
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class PermissionsPage : Xamarin.Forms.ContentPage
     {

@@ -1,7 +1,7 @@
 using System.Threading.Tasks;
 using Xamarin.Forms.Xaml;
 using MIDAVO.Digital.Ralvador.Mobile.Core.Infrastructure;
-using MIDAVO.Digital.Ralvador.Mobile.Core.ViewModel.Main.Information;
+using MIDAVO.Digital.Ralvador.Mobile.Core.ViewModel.Permissions;
 
 namespace MIDAVO.Digital.Ralvador.Mobile.Core.UI.Views.Permissions
 {
@@ -17,7 +17,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.UI.Views.Permissions
 		{
 			// A null binding context, or one of any other type, skips the view-model hook and the
 			// returned task completes immediately.
-			if (BindingContext is InformationViewModel vm)
+			if (BindingContext is PermissionsViewModel vm)
 			{
 				await vm.OnViewAppearingAsync();
 			}
@@ -25,7 +25,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.UI.Views.Permissions
 		
 		public async Task OnDisappearingAsync()
 		{
-			if (BindingContext is InformationViewModel vm)
+			if (BindingContext is PermissionsViewModel vm)
 			{
 				await vm.OnViewDisappearingAsync();
 			}

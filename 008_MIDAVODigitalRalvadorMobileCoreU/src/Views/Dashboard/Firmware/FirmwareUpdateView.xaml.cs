@@ -9,7 +9,6 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.UI.Views.Dashboard.Firmware
     using Xamarin.Forms.Xaml;
 
     [XamlCompilation(XamlCompilationOptions.Compile)]
-    [XamlFilePath("Views/Dashboard/Firmware/FirmwareUpdateView.xaml")]
     public partial class FirmwareUpdateView : Grid, IDisplayTransition
     {
         #region Constructors

@@ -8,6 +8,7 @@ using MIDAVO.Digital.Ralvador.Mobile.Core.UI.Views.Dashboard.Vehicle.Controls;
 using MIDAVO.Digital.Ralvador.Mobile.Core.ViewModel.Dashboard.Vehicle;
 using MIDAVO.Digital.Mobile.Core.Enums;
 using Xamarin.CommunityToolkit.Extensions;
+using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace MIDAVO.Digital.Ralvador.Mobile.Core.UI.Views.Dashboard.Vehicle

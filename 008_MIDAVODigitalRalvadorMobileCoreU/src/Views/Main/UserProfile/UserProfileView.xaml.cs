@@ -3,7 +3,7 @@ using System.Threading.Tasks;
 using Xamarin.Forms;
 
 using MIDAVO.Digital.Ralvador.Mobile.Core.Infrastructure;
-using MIDAVO.Digital.Ralvador.Mobile.Core.UI.Controls.ListItemText2View;
+using static MIDAVO.Digital.Ralvador.Mobile.Core.UI.Controls.ListItemText2View;
 using MIDAVO.Digital.Ralvador.Mobile.Core.ViewModel.Main.UserProfile;
 
 namespace MIDAVO.Digital.Ralvador.Mobile.Core.UI.Views.Main.UserProfile
