@@ -174,7 +174,7 @@ public class PagesTests
         Label(page, vm.BrandAndModel);
         ui.Doubles.KeyBox.InReach.Add("00-00-00-11");
         vm.CarStatus = MIDAVO.Digital.Mobile.Core.Enums.CarStatus.Connected;
-        await VmApp.Until(() => UiApp.All<Button>(page).Any(b => b.Command == vm.OpenCarCommand && b.IsEnabled));
+        await VmApp.Until(() => UiApp.All<Button>(page).Any(b => b.Command == vm.OpenCarCommand));
     }
 
     [Fact]

@@ -3,7 +3,10 @@ using Xamarin.Forms;
 
 namespace MIDAVO.Digital.Ralvador.Mobile.Core.UI.Controls
 {
-    /// <summary>A bottom tab showing an icon; the icon is drawn in SelectedTabColor when selected, else in UnselectedIconColor.</summary>
+    /// <summary>
+    /// A bottom tab showing an icon of IconSize; a renderer tints it with SelectedTabColor when
+    /// selected, else with UnselectedIconColor.
+    /// </summary>
     public class TabItemBottom : TabItem
     {
         public static readonly BindableProperty IconImageSourceProperty = BindableProperty.Create(
@@ -11,8 +14,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.UI.Controls
             propertyChanged: (b, o, n) => ((TabItemBottom)b).Icon.Source = (ImageSource)n);
 
         public static readonly BindableProperty UnselectedIconColorProperty = BindableProperty.Create(
-            nameof(UnselectedIconColor), typeof(Color), typeof(TabItemBottom), Color.Default,
-            propertyChanged: (b, o, n) => ((TabItemBottom)b).UpdateColors());
+            nameof(UnselectedIconColor), typeof(Color), typeof(TabItemBottom), Color.Default);
 
         public static readonly BindableProperty IconSizeProperty = BindableProperty.Create(
             nameof(IconSize), typeof(double), typeof(TabItemBottom), 24d,
@@ -23,11 +25,6 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.UI.Controls
         public TabItemBottom()
         {
             Content = Icon;
-            PropertyChanged += (s, e) =>
-            {
-                if (e.PropertyName == nameof(IsSelected) || e.PropertyName == nameof(SelectedTabColor))
-                    UpdateColors();
-            };
         }
 
         public ImageSource IconImageSource
@@ -47,10 +44,5 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.UI.Controls
             get => (double)GetValue(IconSizeProperty);
             set => SetValue(IconSizeProperty, value);
         }
-
-        /// <summary>The colour the icon is drawn in now (Forms' Image has no tint of its own; a renderer applies it).</summary>
-        public Color IconColor => IsSelected ? SelectedTabColor : UnselectedIconColor;
-
-        protected virtual void UpdateColors() => OnPropertyChanged(nameof(IconColor));
     }
 }

@@ -22,6 +22,11 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.UI.Controls
         public TabItemTop()
         {
             Content = new StackLayout { Spacing = 2, VerticalOptions = LayoutOptions.Center, Children = { Icon, _label } };
+            PropertyChanged += (s, e) =>
+            {
+                if (e.PropertyName == nameof(IsSelected) || e.PropertyName == nameof(SelectedTabColor))
+                    UpdateColors();
+            };
         }
 
         public string Label
@@ -42,9 +47,8 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.UI.Controls
             set => SetValue(LabelSizeProperty, value);
         }
 
-        protected override void UpdateColors()
+        private void UpdateColors()
         {
-            base.UpdateColors();
             _label.TextColor = IsSelected ? SelectedTabColor : UnselectedLabelColor;
         }
     }
