@@ -64,8 +64,8 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App {
             var csl = new AutofacServiceLocator(Container);
             ServiceLocator.SetLocatorProvider(() => csl);
 
-            Platform.Init(this);
-            Platform.ActivityStateChanged += (sender, args) => {
+            Xamarin.Essentials.Platform.Init(this);
+            Xamarin.Essentials.Platform.ActivityStateChanged += (sender, args) => {
                 if (args.State == ActivityState.Resumed) {
                     if (!this.IsAppInForeground) {
                         this.StopBackgroundSync();
@@ -79,7 +79,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App {
                 }
             };
 
-            Acr.UserDialogs.UserDialogs.Init(() => Platform.CurrentActivity);
+            Acr.UserDialogs.UserDialogs.Init(() => Xamarin.Essentials.Platform.CurrentActivity);
             ImageService.Instance.Initialize();
 
             CachedImageRenderer.Init(true);
@@ -127,7 +127,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App {
 
             // Requirements for obrevan
             var cfgsrv = Container.Resolve<IConfigurationService>();
-            var tpprovider = Container.Resolve<Core.Tk.IObrevanAccessTokenProvider>();
+            var tpprovider = Container.Resolve<IObrevanAccessTokenProvider>();
             var baseurl = cfgsrv.ObrevanServiceBaseUrl;
             MIDAVO.Digital.Mobile.Core.Service.Auth.ObrevanTokenExchangeManager.TokenUrl = cfgsrv.ObrevanTokenUrl;
             this.Initialize(this, cfgsrv, tpprovider, baseurl);
@@ -228,7 +228,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App {
                             var cars = db.GetCars();
 
                             var items = DigitalKeyViewModel.CreateKeyStatusList(DateTimeOffset.Now, cars, locals);
-                            var inerror = items.Any(x => x.Status == DigitalKeyViewModel.DigitalKeyListItem.KeyStatus.NotYetValid || x.Status == DigitalKeyViewModel.DigitalKeyListItem.KeyStatus.Expired);
+                            var inerror = items.Any(x => x.Status == DigitalKeyViewModel.DigitalKeyListItem.KeyStatus.Error);
                             if (inerror) {
                                 var localNotificationService = ServiceLocator.Current.GetInstance<ILocalNotificationService>();
                                 localNotificationService.Notify();

@@ -143,6 +143,11 @@ namespace Acr.UserDialogs
     {
         public static IUserDialogs Instance { get; set; } = new UserDialogs();
 
+        /// <summary>The activity dialogs show over (the Android part's start-up call).</summary>
+        public static Func<Android.App.Activity> TopActivity { get; private set; }
+
+        public static void Init(Func<Android.App.Activity> topActivityFactory) => TopActivity = topActivityFactory;
+
         public void ShowLoading(string title = null) => DialogLog.Loading = title ?? "Loading";
 
         public void HideLoading() => DialogLog.Loading = null;

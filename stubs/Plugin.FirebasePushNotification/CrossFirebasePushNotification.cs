@@ -55,8 +55,14 @@ namespace Plugin.FirebasePushNotification
         public event FirebasePushNotificationErrorEventHandler OnNotificationError;
         public event FirebasePushNotificationTokenEventHandler OnTokenRefresh;
 
-        public void Deliver(IDictionary<string, object> data) =>
+        public void Deliver(IDictionary<string, object> data)
+        {
             OnNotificationReceived?.Invoke(this, new FirebasePushNotificationDataEventArgs(data));
+            FirebasePushNotificationManager.Handler?.OnReceived(data);
+        }
+
+        internal void Opened(IDictionary<string, object> data) =>
+            OnNotificationOpened?.Invoke(this, new FirebasePushNotificationResponseEventArgs(data));
 
         public void RefreshToken(string token)
         {

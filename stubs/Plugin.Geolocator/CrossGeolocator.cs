@@ -81,6 +81,7 @@ namespace Plugin.Geolocator.Abstractions
         public DateTimeOffset Timestamp { get; set; }
         public double Accuracy { get; set; }
         public double Speed { get; set; }
+        public double Altitude { get; set; }
     }
 
     public class PositionEventArgs : EventArgs

@@ -69,3 +69,24 @@ namespace Plugin.Messaging
         public static IMessaging Current { get; } = new Messaging();
     }
 }
+
+namespace Plugin.Messaging
+{
+    /// <summary>The plugin's settings (the Android part's Settings()).</summary>
+    public class MessagingSettings
+    {
+        public EmailSettings Email { get; } = new EmailSettings();
+    }
+
+    public class EmailSettings
+    {
+        public bool UseStrictMode { get; set; }
+    }
+
+    public static class MessagingExtensions
+    {
+        private static readonly MessagingSettings SettingsInstance = new MessagingSettings();
+
+        public static MessagingSettings Settings(this IMessaging messaging) => SettingsInstance;
+    }
+}

@@ -33,8 +33,19 @@ namespace Plugin.Permissions
     {
     }
 
+    public class LocationAlwaysPermission : EssentialsPermission<Essentials.Permissions.LocationAlways>
+    {
+    }
+
     public class PermissionsImplementation : IPermissions
     {
+        public static PermissionsImplementation Current { get; } = (PermissionsImplementation)CrossPermissions.Current;
+
+        /// <summary>Android hands the user's answer to a permission request back through the activity.</summary>
+        public void OnRequestPermissionsResult(int requestCode, string[] permissions, Android.Content.PM.Permission[] grantResults)
+        {
+        }
+
         public async Task<PermissionStatus> CheckPermissionStatusAsync<T>() where T : BasePermission, new() =>
             (PermissionStatus)await new T().CheckAsync();
 

@@ -2,6 +2,7 @@
 // machine (OS version read from it), a physical device unless set otherwise; the app's main
 // thread is the thread that calls in. Only the members the app calls.
 using System;
+using System.Threading.Tasks;
 
 namespace Xamarin.Essentials
 {
@@ -17,10 +18,13 @@ namespace Xamarin.Essentials
         public static string VersionString { get; set; } = Environment.OSVersion.Version.ToString();
 
         public static DeviceType DeviceType { get; set; } = DeviceType.Physical;
+        public static Version Version => Environment.OSVersion.Version;
+        public static string Model => global::Android.OS.Build.Model;
     }
 
     public static class MainThread
     {
         public static void BeginInvokeOnMainThread(Action action) => action();
+        public static Task InvokeOnMainThreadAsync(Func<Task> funcTask) => funcTask();
     }
 }

@@ -45,7 +45,19 @@ namespace Xamarin.Essentials
             }
         }
 
+        public static bool ShouldShowRationale<TPermission>() where TPermission : BasePermission, new() => false;
+
         public abstract class BasePermission
+        {
+        }
+
+        /// <summary>A permission made of Android permissions.</summary>
+        public class BasePlatformPermission : BasePermission
+        {
+            public virtual (string androidPermission, bool isRuntime)[] RequiredPermissions { get; } = new (string, bool)[0];
+        }
+
+        public class LocationAlways : BasePermission
         {
         }
 

@@ -23,7 +23,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Core
             // Both permission libraries get the result, since each one waits for its own pending
             // requests.
             PermissionsImplementation.Current.OnRequestPermissionsResult(requestCode, permissions, grantResults);
-            Platform.OnRequestPermissionsResult(requestCode, permissions, grantResults);
+            Xamarin.Essentials.Platform.OnRequestPermissionsResult(requestCode, permissions, grantResults);
 
             base.OnRequestPermissionsResult(requestCode, permissions, grantResults);
         }

@@ -20,7 +20,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Location
     /// A foreground service that records trip positions for one car into the location cache.
     /// </summary>
     [Service]
-    public class BackgroundLocationService : Service
+    public class BackgroundLocationService : Android.App.Service
     {
         private const string NotificationChannelId = "gps_tracking_channel_id";
         private const string NotificationChannelName = "gps_tracking_channel_name";

@@ -53,7 +53,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Location
                     // until StopSelf is called.
                     context.StartService(serviceToStart);
                     
-                    context.BindService(serviceToStart, _serviceConnection, Bind.AutoCreate);
+                    context.BindService(serviceToStart, _serviceConnection, Android.Content.Bind.AutoCreate);
                 }
             }
         }

@@ -11,7 +11,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.PushNotifications
     /// </summary>
     public class PushNotificationService : PushNotificationServiceBase
     {
-        public PushNotificationService(IUserService userService, IUserSettings userSettings) : base(userService, userSettings, PushNotificationReceiverType.app)
+        public PushNotificationService(IUserService userService, IUserSettings userSettings) : base(userService, userSettings, PushNotificationReceiverType.RalvadorAndroid)
         {
         }
     }

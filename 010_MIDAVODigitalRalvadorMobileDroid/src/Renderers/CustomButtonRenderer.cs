@@ -3,6 +3,8 @@ using Android.Util;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: ExportRenderer(typeof(MIDAVO.Digital.Ralvador.Mobile.Core.UI.Controls.CustomButton), typeof(MIDAVO.Digital.Ralvador.Mobile.Droid.App.Renderers.CustomButtonRenderer))]
+
 namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Renderers
 {
     /// <summary>

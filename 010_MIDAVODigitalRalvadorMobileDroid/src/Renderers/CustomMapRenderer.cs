@@ -3,6 +3,8 @@ using MIDAVO.Digital.Ralvador.Mobile.Core.UI.Controls;
 using Xamarin.Forms;
 using Xamarin.Forms.Maps.Android;
 
+[assembly: ExportRenderer(typeof(MIDAVO.Digital.Ralvador.Mobile.Core.UI.Controls.CustomMap), typeof(MIDAVO.Digital.Ralvador.Mobile.Droid.App.Renderers.CustomMapRenderer))]
+
 namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Renderers
 {
     public class CustomMapRenderer : MapRenderer

@@ -4,6 +4,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Xamarin.Forms.Platform.Android.FastRenderers;
 
+[assembly: ExportRenderer(typeof(Label), typeof(MIDAVO.Digital.Ralvador.Mobile.Droid.App.Renderers.StandardLabelRenderer))]
+
 namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Renderers
 {
     /// <summary>

@@ -10,7 +10,7 @@ using Android.Widget;
 namespace Android.App
 {
 	[Register ("android/app/Activity", DoNotGenerateAcw = true)]
-	public class Activity : Context
+	public class Activity : ContextWrapper
 	{
 		FrameLayout content;
 
@@ -23,6 +23,19 @@ namespace Android.App
 		}
 
 		public Intent Intent { get; set; }
+
+		public string Title { get; set; }
+
+		public bool IsResumed { get; private set; }
+
+		internal string LaunchMode => System.Reflection.CustomAttributeExtensions.GetCustomAttribute<ActivityAttribute> (GetType ())?.LaunchMode.ToString ();
+
+		public MenuInflater MenuInflater => new MenuInflater (this);
+
+		/// <summary>The options menu as the app last made it (OnCreateOptionsMenu, OnPrepareOptionsMenu).</summary>
+		public IMenu OptionsMenu { get; private set; }
+
+		public global::Android.Content.PM.PackageManager PackageManager => new global::Android.Content.PM.PackageManager ();
 
 		public bool IsFinishing { get; private set; }
 
@@ -40,10 +53,44 @@ namespace Android.App
 		protected virtual void OnStop () { }
 		protected virtual void OnDestroy () { }
 
-		internal void Create (Bundle state) => OnCreate (state);
+		protected virtual void OnPostCreate (Bundle savedInstanceState) { }
+		protected virtual void OnPostResume () { }
+		protected virtual void OnNewIntent (Intent intent) { }
+		protected virtual void OnActivityResult (int requestCode, Result resultCode, Intent data) { }
+		public virtual void OnRequestPermissionsResult (int requestCode, string[] permissions, global::Android.Content.PM.Permission[] grantResults) { }
+		public virtual void OnBackPressed () => Finish ();
+		public virtual bool OnCreateOptionsMenu (IMenu menu) => true;
+		public virtual bool OnPrepareOptionsMenu (IMenu menu) => true;
+		public virtual bool OnOptionsItemSelected (IMenuItem item) => false;
+		public void OverridePendingTransition (int enterAnim, int exitAnim) { }
+
+		/// <summary>Makes the options menu again, as Android does when it is next shown.</summary>
+		public virtual void InvalidateOptionsMenu ()
+		{
+			var menu = new Menu ();
+			OptionsMenu = OnCreateOptionsMenu (menu) && OnPrepareOptionsMenu (menu) ? menu : null;
+		}
+
+		internal void Create (Bundle state)
+		{
+			AttachBaseContext (global::Android.App.Application.Context);
+			OnCreate (state);
+			OnPostCreate (state);
+		}
 		internal void Start () => OnStart ();
-		internal void Resume () => OnResume ();
-		internal void Pause () => OnPause ();
+		internal void Resume ()
+		{
+			OnResume ();
+			IsResumed = true;
+			OnPostResume ();
+			InvalidateOptionsMenu ();
+		}
+		internal void NewIntent (Intent intent) => OnNewIntent (intent);
+		internal void Pause ()
+		{
+			IsResumed = false;
+			OnPause ();
+		}
 		internal void Stop () => OnStop ();
 		internal void Destroy () => OnDestroy ();
 

@@ -29,6 +29,14 @@ namespace Android.Content
 			Action = action;
 		}
 
+		public Intent (string action, Android.Net.Uri uri)
+		{
+			Action = action;
+			Data = uri;
+		}
+
+		public Android.Net.Uri Data { get; set; }
+
 		public string Action { get; set; }
 
 		/// <summary>The C# type of the component to start.</summary>
@@ -65,5 +73,6 @@ namespace Android.Content
 		public Intent PutExtra (string name, bool value) { Put ().PutBoolean (name, value); return this; }
 		public string GetStringExtra (string name) => Extras?.GetString (name);
 		public int GetIntExtra (string name, int defaultValue) => Extras?.GetInt (name, defaultValue) ?? defaultValue;
+		public bool GetBooleanExtra (string name, bool defaultValue) => Extras?.GetBoolean (name, defaultValue) ?? defaultValue;
 	}
 }

@@ -23,6 +23,8 @@ namespace Android.OS
 		public void PutInt (string key, int value) => values [key] = value;
 		public void PutBoolean (string key, bool value) => values [key] = value;
 		public string GetString (string key) => Read<string> (key, null);
+		public string GetString (string key, string defaultValue) => Read (key, defaultValue);
+		public ICollection<string> KeySet () => values.Keys;
 		public int GetInt (string key, int defaultValue = 0) => Read (key, defaultValue);
 		public bool GetBoolean (string key, bool defaultValue = false) => Read (key, defaultValue);
 	}

@@ -17,3 +17,12 @@ namespace Android.Runtime
 		public bool IsApplication { get; set; }
 	}
 }
+
+namespace Android.Runtime
+{
+	/// <summary>Marks a parameter whose int values the binding generator turned into an enum.</summary>
+	[AttributeUsage (AttributeTargets.Parameter | AttributeTargets.ReturnValue)]
+	public sealed class GeneratedEnumAttribute : Attribute
+	{
+	}
+}

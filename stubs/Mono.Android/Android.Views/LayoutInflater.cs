@@ -100,19 +100,21 @@ namespace Android.Views
 			return (int) field.GetValue (null);
 		}
 
-		public static string GetString (string name)
+		public static string GetString (string name) => GetValue ("string", name);
+
+		public static string GetValue (string kind, string name)
 		{
 			var folder = Path.Combine (AppContext.BaseDirectory, "Resources", "values");
-			return Directory.GetFiles (folder, "*.xml").SelectMany (f => XDocument.Load (f).Root.Elements ("string"))
+			return Directory.GetFiles (folder, "*.xml").SelectMany (f => XDocument.Load (f).Root.Elements (kind))
 				.FirstOrDefault (e => (string) e.Attribute ("name") == name)?.Value
-				?? throw new Android.Content.Res.Resources.NotFoundException ("string/" + name);
+				?? throw new Android.Content.Res.Resources.NotFoundException (kind + "/" + name);
 		}
 	}
 }
 
 namespace Android.Content.Res
 {
-	public class Resources
+	public partial class Resources : Java.Lang.Object
 	{
 		[Register ("android/content/res/Resources$NotFoundException", DoNotGenerateAcw = true)]
 		public class NotFoundException : Java.Lang.RuntimeException

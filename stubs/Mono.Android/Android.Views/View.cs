@@ -37,6 +37,14 @@ namespace Android.Views
 
 		public ViewGroup Parent { get; internal set; }
 
+		public string ContentDescription { get; set; }
+
+		public Android.Graphics.Drawables.Drawable Background { get; private set; }
+
+		public Java.Lang.Object StateListAnimator { get; set; }
+
+		public void SetBackground (Android.Graphics.Drawables.Drawable background) => Background = background;
+
 		public event EventHandler Click;
 
 		public bool PerformClick ()
@@ -55,7 +63,7 @@ namespace Android.Views
 	}
 
 	[Register ("android/view/ViewGroup", DoNotGenerateAcw = true)]
-	public abstract class ViewGroup : View
+	public abstract partial class ViewGroup : View
 	{
 		readonly List<View> children = new List<View> ();
 

@@ -27,7 +27,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Service.Auth
         protected override async Task<AuthenticationResult> AcquireTokenInteractiveOnPlatformAsync(IEnumerable<string> scopes, string authority, Prompt prompt)
         {
             AuthenticationResult result = null;
-            var activity = Platform.CurrentActivity;
+            var activity = Xamarin.Essentials.Platform.CurrentActivity;
             // With no active screen there is nothing to host the sign-in, so null is returned
             // without prompting.
             if (activity != null)

@@ -5,7 +5,6 @@ using MIDAVO.Digital.Ralvador.Mobile.Droid.Core.Tk;
 using MIDAVO.Digital.Mobile.Core.Service.Analytics;
 using MIDAVO.Digital.Mobile.Core.Service.Auth;
 using MIDAVO.Digital.Mobile.Core.Service.Backend.User;
-using MIDAVO.Digital.Mobile.Core.Service.DependencyInjection;
 
 namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Service.Auth
 {

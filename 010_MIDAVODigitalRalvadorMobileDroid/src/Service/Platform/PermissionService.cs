@@ -7,7 +7,6 @@ using Android.Provider;
 using Java.Util.Concurrent.Atomic;
 using System;
 using System.Threading.Tasks;
-using MIDAVO.Digital.Ralvador.Mobile.Core.ViewModel.Resources;
 using MIDAVO.Digital.Mobile.Core.Service.Platform;
 using Xamarin.Essentials;
 
@@ -24,7 +23,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Service.Platform
         {
             PermissionStatus status;
 
-            if ((int)Build.VERSION.SdkInt >= 31)
+            if ((int)Android.OS.Build.VERSION.SdkInt >= 31)
             {
                 status = await Permissions.CheckStatusAsync<BluetoothPermission>();
 
@@ -54,7 +53,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Service.Platform
         {
             PermissionStatus status;
 
-            if ((int)Build.VERSION.SdkInt >= 31)
+            if ((int)Android.OS.Build.VERSION.SdkInt >= 31)
             {
                 status = await Permissions.CheckStatusAsync<BluetoothPermission>();
             }
@@ -72,7 +71,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Service.Platform
 
             // POST_NOTIFICATIONS is a runtime permission only from API 33; older versions treat it
             // as granted.
-            if ((int)Build.VERSION.SdkInt >= 33)
+            if ((int)Android.OS.Build.VERSION.SdkInt >= 33)
             {
                 status = await Permissions.CheckStatusAsync<NotificationPermission>();
 

@@ -141,7 +141,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Spaces.Error
 
                             // A key with no status is shown the same as an error.
                             case KeyStatus.Error:
-                            case KeyStatus.None:
+                            case KeyStatus.Undefined:
                             {
                                 holder.DisclosureStatusError.Visibility = ViewStates.Visible;
                                 break;

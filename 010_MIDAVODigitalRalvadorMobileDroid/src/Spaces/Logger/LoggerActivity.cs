@@ -25,7 +25,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Spaces.Logger
             // Initialize toolbar
             Toolbar toolbar = FindViewById<Toolbar>(Resource.Id.toolbar);
             // This toolbar title is fixed text and is not localized.
-            SetupToolbar(toolbar, "Lab Features");
+            SetupToolbar(toolbar, "Lab Features", Resource.Drawable.ic_clear_amber_500_36dp);
 
             // Add fragment to container
             AndroidX.Fragment.App.FragmentTransaction transaction = SupportFragmentManager.BeginTransaction();
