@@ -128,7 +128,7 @@ namespace Launcher
                     case Xamarin.Forms.Button button:
                         button.SendClicked();
                         return;
-                    case ImageButton imageButton:
+                    case Xamarin.Forms.ImageButton imageButton:
                         imageButton.SendClicked();
                         return;
                     case Xamarin.Forms.Switch toggle:

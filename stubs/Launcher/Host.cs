@@ -81,8 +81,9 @@ namespace Launcher
 
         /// <summary>The posted notifications by id.</summary>
         public static IEnumerable<KeyValuePair<int, object>> Notifications() =>
-            (Get(NotificationManager(), "Active") as IDictionary)?.Cast<DictionaryEntry>().Select(e => new KeyValuePair<int, object>((int)e.Key, e.Value))
-            ?? Enumerable.Empty<KeyValuePair<int, object>>();
+            Get(NotificationManager(), "Active") is IDictionary active
+                ? active.Keys.Cast<int>().Select(id => new KeyValuePair<int, object>(id, active[id])).ToList()
+                : Enumerable.Empty<KeyValuePair<int, object>>();
 
         /// <summary>The user taps a notification: its content intent is sent; an auto-cancel one goes away.</summary>
         public static void TapNotification(int id, object notification)

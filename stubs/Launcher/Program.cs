@@ -27,7 +27,7 @@ namespace Launcher
             var screen = new Screen(app);
             var commands = new Commands(app, screen);
             Do(() => AndroidSystem.StartActivity(Host.LauncherIntent(launcher)));
-            screen.Show();
+            Do(screen.Show);
 
             var echo = Console.IsInputRedirected;
             while (true)
@@ -43,7 +43,7 @@ namespace Launcher
                     Console.WriteLine("> " + line);
                 var go = true;
                 if (!Do(() => go = commands.Run(line)))
-                    screen.Show();
+                    Do(screen.Show);
                 if (!go)
                     break;
             }
