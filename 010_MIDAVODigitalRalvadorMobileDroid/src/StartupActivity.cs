@@ -28,7 +28,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App
 
         protected override void OnCreate(Bundle savedInstanceState)
         {
-            Xamarin.Forms.Forms.Init(this, savedInstanceState);
+            Xamarin.Forms.Platform.Android.Forms.Init(this, savedInstanceState);
             ServiceLocator.Current.GetInstance<MIDAVO.Digital.Ralvador.Mobile.Core.UI.App>();
 
             base.OnCreate(savedInstanceState);

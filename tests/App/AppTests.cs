@@ -24,7 +24,7 @@ using Xunit;
 
 namespace Ralvador.Tests.App;
 
-[Collection("Java sides")]
+[Collection("App")]
 public class AppTests
 {
     [Fact]

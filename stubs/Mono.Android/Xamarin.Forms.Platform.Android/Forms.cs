@@ -1,7 +1,7 @@
 // Stand-in of Xamarin.Forms' Android platform for this machine: Forms.Init gives Xamarin.Forms
 // the platform services it runs on (Device.PlatformServices, Device.Info, the system resources),
 // so that real Xamarin.Forms pages, bindings, commands, timers and animations run. Nothing is
-// drawn: there are no renderers.
+// drawn: the renderers the app exports only hold their elements (Renderers.cs).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -25,10 +25,12 @@ namespace Xamarin.Forms.Platform.Android
 
 		public static Context Context { get; private set; }
 
-		/// <summary>Sets up Xamarin.Forms for this app; later calls only change the context.</summary>
+		/// <summary>Sets up Xamarin.Forms for this app; later calls change the context and register the renderers its assembly exports.</summary>
 		public static void Init (Context activity, Bundle bundle)
 		{
 			Context = activity;
+			if (activity != null)
+				Registrar.RegisterRenderers (activity.GetType ().Assembly.GetCustomAttributes<ExportRendererAttribute> ().ToArray ());
 			if (IsInitialized)
 				return;
 			Device.PlatformServices = new PlatformServices ();
@@ -108,10 +110,15 @@ namespace Xamarin.Forms.Platform.Android
 			protected override void DisableTimer () => timer?.Dispose ();
 		}
 
-		/// <summary>The app's store: a folder of its own under the machine's temp folder.</summary>
+		/// <summary>The app's store: a folder of its own under the machine's temp folder, removed when the process ends.</summary>
 		class IsolatedStore : IIsolatedStorageFile
 		{
 			readonly string root = Path.Combine (Path.GetTempPath (), "forms-store-" + Environment.ProcessId);
+
+			public IsolatedStore () => AppDomain.CurrentDomain.ProcessExit += (_, _) => {
+				if (Directory.Exists (root))
+					Directory.Delete (root, true);
+			};
 
 			string Full (string path) => Path.Combine (root, path);
 
