@@ -49,7 +49,12 @@ namespace Android.Runtime
 				} catch (BadImageFormatException) {
 					continue;
 				}
-				var assembly = AssemblyLoadContext.Default.LoadFromAssemblyName (name);
+				Assembly assembly;
+				try {
+					assembly = AssemblyLoadContext.Default.LoadFromAssemblyName (name);
+				} catch (FileNotFoundException) {
+					continue; // beside the program but not part of it
+				}
 				assembly.GetType ("Java.Interop.__TypeRegistrations")
 					?.GetMethod ("RegisterPackages", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)
 					?.Invoke (null, null);
