@@ -20,7 +20,7 @@ namespace Launcher
     internal sealed class Commands
     {
         public const string Help = "commands: screen, tap <id or text>, type <id> <text>, menu <item>, back, answer <button>, "
-            + "start <Activity>, push <json>, background, foreground, alarm, wait <ms>, quit";
+            + "start <Activity> [<link>], push <json>, background, foreground, alarm, wait <ms>, quit";
 
         private readonly Assembly _app;
         private readonly Screen _screen;
@@ -185,15 +185,16 @@ namespace Launcher
                 Host.SelectMenuItem(activity, item);
         }
 
-        /// <summary>As `am start -n` does: the activity class named, by its name or full name.</summary>
-        private void Start(string name)
+        /// <summary>As `am start -n` does: the activity class named, by its name or full name, with a link as its data (`-d`) if one follows.</summary>
+        private void Start(string rest)
         {
+            var (name, link) = Split(rest);
             var type = _app.GetTypes().FirstOrDefault(t => typeof(Activity).IsAssignableFrom(t) && !t.IsAbstract
                 && (string.Equals(t.Name, name, StringComparison.OrdinalIgnoreCase) || t.FullName == name));
             if (type == null)
                 Say($"the app has no activity \"{name}\"");
             else
-                AndroidSystem.StartActivity(new Intent(Android.App.Application.Context, type));
+                AndroidSystem.StartActivity(new Intent(Android.App.Application.Context, type) { Data = link.Length > 0 ? Android.Net.Uri.Parse(link) : null });
         }
 
         /// <summary>A push message arrives: the JSON object's fields are its data (strings as they are, other values as JSON).</summary>

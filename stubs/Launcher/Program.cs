@@ -23,6 +23,7 @@ namespace Launcher
             var launcher = types.Single(Host.IsMainLauncher);
 
             LockDevice.LockDevice.Register();
+            System.Threading.SynchronizationContext.SetSynchronizationContext(Android.OS.MainThreadContext.Main);
             AndroidSystem.StartApplication(application);
             var screen = new Screen(app);
             var commands = new Commands(app, screen);

@@ -265,7 +265,7 @@ namespace Launcher
                     return;
                 case Image image:
                     text = (image.Source as FileImageSource)?.File ?? (image.Source as UriImageSource)?.Uri?.ToString();
-                    shown = Taps(image).Any();
+                    shown = Taps(image).Any() || image.Parent is Xamarin.Forms.View holder && Taps(holder).Any();
                     break;
                 default:
                     shown = false;

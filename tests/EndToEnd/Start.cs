@@ -10,19 +10,24 @@ namespace Ralvador.Tests.EndToEnd;
 
 /// <summary>
 /// The README's start, as a user runs it: the backend stand-in (on a free port, named in the app's
-/// settings file beside the tests), then the launcher in its own process with a fresh home, fed the
-/// user's commands; returns what the launcher printed. Runs in the "App" collection, alone.
+/// settings file beside the tests), then the launcher in its own process with a fresh home (its
+/// Documents folder holds the app's databases), fed the user's commands; returns what the launcher
+/// printed. Runs in the "App" collection, alone.
 /// </summary>
 public static class Start
 {
     private static readonly string Settings = Path.Combine(AppContext.BaseDirectory, "Assets", "settings.json");
 
-    public static async Task<string> Run(params string[] commands)
+    public static Task<string> Run(params string[] commands) => RunAt(null, commands);
+
+    /// <summary>As Run, with the given home (kept, so a second start finds what the first left there).</summary>
+    public static async Task<string> RunAt(string keptHome, params string[] commands)
     {
         await using var server = BackendApp.Create(new[] { "--urls", "http://127.0.0.1:0" });
         await server.StartAsync();
         var settings = File.ReadAllText(Settings);
-        var home = Directory.CreateTempSubdirectory("ralvador-e2e").FullName;
+        var home = keptHome ?? Directory.CreateTempSubdirectory("ralvador-e2e").FullName;
+        Directory.CreateDirectory(Path.Combine(home, "Documents"));
         try
         {
             File.WriteAllText(Settings, settings.Replace("http://127.0.0.1:5180", server.Urls.First()));
@@ -44,7 +49,8 @@ public static class Start
         finally
         {
             File.WriteAllText(Settings, settings);
-            Directory.Delete(home, true);
+            if (keptHome == null)
+                Directory.Delete(home, true);
         }
     }
 

@@ -1,3 +1,6 @@
+using System;
+using System.IO;
+using System.Text;
 using System.Threading.Tasks;
 using Xunit;
 
@@ -14,5 +17,37 @@ public class StartupTests
         var screen = output.After("screen");
         Assert.Contains("== OnboardingActivity ==", screen);
         Assert.Contains("#btn_onboarding_login", screen);
+    }
+
+    [Fact]
+    public async Task With_the_session_of_an_earlier_login_the_app_starts_on_the_users_vehicles()
+    {
+        var home = Directory.CreateTempSubdirectory("ralvador-e2e").FullName;
+        try
+        {
+            await Start.RunAt(home, "tap Login", "wait 1500");
+            var screen = (await Start.RunAt(home, "screen")).After("screen");
+
+            Assert.Contains("== MainFormsActivity ==", screen);
+            Assert.Contains("#_nameLabel \"Family car\"", screen);
+        }
+        finally
+        {
+            Directory.Delete(home, true);
+        }
+    }
+
+    [Fact]
+    public async Task An_invitation_link_shows_the_invitation_and_login_accepts_it()
+    {
+        var invitation = Convert.ToBase64String(Encoding.UTF8.GetBytes(
+            "{\"id\":\"5d3e7a41-2b6c-4f08-9e1d-7c4a2f9b8e63\",\"type\":1,\"sender\":\"Maria\",\"car_name\":\"The van\"}"));
+        var link = "start StartupActivity ralvador://open?invitation_information=" + invitation;
+
+        var output = await Start.Run(link, "tap Login", "wait 6000", "screen");
+
+        Assert.Contains("\"Maria invites you to share a vehicle.\"", output.After(link));
+        Assert.Contains("\"The van \"", output.After(link));
+        Assert.Contains("#_nameLabel \"Maria's van\"", output.After("screen"));
     }
 }

@@ -5,6 +5,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Diagnostics;
+using System.Threading;
 using System.Threading.Tasks;
 using Android.Runtime;
 
@@ -78,6 +79,28 @@ namespace Android.OS
 			else
 				queue.Add (work);
 		}
+	}
+
+	/// <summary>The main thread's synchronization context, as Android's UI thread has one: posted work
+	/// goes to the main looper (so runs at once), with this context current.</summary>
+	public sealed class MainThreadContext : SynchronizationContext
+	{
+		public static MainThreadContext Main { get; } = new MainThreadContext ();
+
+		public override void Post (SendOrPostCallback d, object state) => Send (d, state);
+
+		public override void Send (SendOrPostCallback d, object state)
+		{
+			var previous = Current;
+			SetSynchronizationContext (this);
+			try {
+				d (state);
+			} finally {
+				SetSynchronizationContext (previous);
+			}
+		}
+
+		public override SynchronizationContext CreateCopy () => this;
 	}
 
 	[Register ("android/os/HandlerThread", DoNotGenerateAcw = true)]
