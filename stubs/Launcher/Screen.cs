@@ -80,7 +80,7 @@ namespace Launcher
 
         /// <summary>
         /// What the user sees that matches the key: by id first, then by text (or hint), then by
-        /// a part of the text.
+        /// a part of the text, then by its kind (the first Switch).
         /// </summary>
         public Target Find(string key, Func<Target, bool> accept)
         {
@@ -91,7 +91,8 @@ namespace Launcher
             bool Has(string s) => s?.Contains(key, StringComparison.OrdinalIgnoreCase) == true;
             return targets.FirstOrDefault(t => t.Id == key)
                 ?? targets.FirstOrDefault(t => Is(t.Text) || Is(t.Hint))
-                ?? targets.FirstOrDefault(t => Has(t.Text) || Has(t.Hint));
+                ?? targets.FirstOrDefault(t => Has(t.Text) || Has(t.Hint))
+                ?? targets.FirstOrDefault(t => t.Node.GetType().Name == key);
         }
 
         /// <summary>A frame, or null while the app is changing what is read.</summary>
