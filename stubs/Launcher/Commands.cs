@@ -116,6 +116,10 @@ namespace Launcher
         /// <summary>The tap goes to the element, or to the nearest one around it that takes taps (a list item selects it).</summary>
         private void TapElement(Element element)
         {
+            // An icon that lets taps through: the tap goes to the button under it.
+            if (element is Xamarin.Forms.View { InputTransparent: true } icon && icon.Parent is Layout<Xamarin.Forms.View> layout
+                && layout.Children.TakeWhile(c => c != icon).LastOrDefault(c => c is Xamarin.Forms.Button) is { } below)
+                element = below;
             for (var e = element; e != null; e = e.Parent)
             {
                 if (e is VisualElement visual && !visual.IsEnabled)

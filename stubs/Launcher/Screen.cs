@@ -265,7 +265,7 @@ namespace Launcher
                     return;
                 case Image image:
                     text = (image.Source as FileImageSource)?.File ?? (image.Source as UriImageSource)?.Uri?.ToString();
-                    shown = Taps(image).Any();
+                    shown = Taps(image).Any() || image.InputTransparent && image.Opacity > 0; // an icon on a button
                     break;
                 default:
                     shown = false;

@@ -24,7 +24,12 @@ namespace Xamarin.Essentials
 
     public static class MainThread
     {
-        public static void BeginInvokeOnMainThread(Action action) => action();
-        public static Task InvokeOnMainThreadAsync(Func<Task> funcTask) => funcTask();
+        public static void BeginInvokeOnMainThread(Action action) => global::Android.OS.Looper.MainContext.Instance.Send(_ => action(), null);
+        public static Task InvokeOnMainThreadAsync(Func<Task> funcTask)
+        {
+            Task task = null;
+            global::Android.OS.Looper.MainContext.Instance.Send(_ => task = funcTask(), null);
+            return task;
+        }
     }
 }

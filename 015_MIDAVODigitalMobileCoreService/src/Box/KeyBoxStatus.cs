@@ -36,10 +36,10 @@ namespace MIDAVO.Digital.Mobile.Core.Service.Box
         DrawerOpen,
 
         Error,
-        Unlocked,
-        Locked,
         TimeOut,
         WrongAccess,
         CoverOpen,
+        Unlocked = Open,
+        Locked = Closed,
     }
 }

@@ -56,10 +56,8 @@ namespace MIDAVO.Digital.Mobile.Core.Service.Session
             switch (status)
             {
                 case KeyBoxStatus.Open:
-                case KeyBoxStatus.Unlocked:
                     return EventType.DoorsUnlocked;
                 case KeyBoxStatus.Closed:
-                case KeyBoxStatus.Locked:
                     return EventType.DoorsLocked;
                 case KeyBoxStatus.DrawerOpen:
                 case KeyBoxStatus.CoverOpen:

@@ -28,6 +28,7 @@ namespace Android.App
 
 		public static Application StartApplication (Type applicationType)
 		{
+			System.Threading.SynchronizationContext.SetSynchronizationContext (Android.OS.Looper.MainContext.Instance);
 			activities.Clear ();
 			services.Clear ();
 			AlarmManager.Instance.Clear ();

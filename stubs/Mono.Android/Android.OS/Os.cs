@@ -71,10 +71,28 @@ namespace Android.OS
 			return ready.Task.Result;
 		}
 
+		/// <summary>The main thread's SynchronizationContext (the host sets it): runs what is sent at once and what is posted after the main-thread work running now, one at a time, in this context.</summary>
+		public sealed class MainContext : System.Threading.SynchronizationContext
+		{
+			public static readonly MainContext Instance = new MainContext ();
+
+			public override void Post (System.Threading.SendOrPostCallback d, object state) => System.Threading.ThreadPool.QueueUserWorkItem (_ => Send (d, state));
+
+			public override void Send (System.Threading.SendOrPostCallback d, object state)
+			{
+				var old = Current;
+				SetSynchronizationContext (this);
+				lock (this) // one piece of main-thread work at a time, as on the main looper
+					try { d (state); } finally { SetSynchronizationContext (old); }
+			}
+
+			public override System.Threading.SynchronizationContext CreateCopy () => this;
+		}
+
 		internal void Enqueue (Action work)
 		{
 			if (queue == null)
-				work ();
+				MainContext.Instance.Send (_ => work (), null);
 			else
 				queue.Add (work);
 		}

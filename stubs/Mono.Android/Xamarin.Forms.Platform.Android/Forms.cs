@@ -51,7 +51,7 @@ namespace Xamarin.Forms.Platform.Android
 
 			public OSAppTheme RequestedTheme => OSAppTheme.Light;
 
-			public void BeginInvokeOnMainThread (Action action) => action ();
+			public void BeginInvokeOnMainThread (Action action) => global::Android.OS.Looper.MainContext.Instance.Send (_ => action (), null);
 
 			public Ticker CreateTicker () => new TimerTicker ();
 

@@ -1,6 +1,7 @@
 // Stand-in of Xamarin.Forms' Android page hosting for this machine: a ContentPage goes into an
 // AndroidX fragment whose view (FormsPageView) holds the page, for the launcher to print it, and
-// the renderers the app exports for the page's elements (nothing is drawn).
+// the renderers the app exports for the page's elements (nothing is drawn); the page appears
+// and disappears as the fragment resumes and pauses.
 using System;
 using Android.Content;
 using Android.OS;
@@ -20,6 +21,10 @@ namespace Xamarin.Forms.Platform.Android
 			public PageFragment (ContentPage page) => this.page = page;
 
 			public override global::Android.Views.View OnCreateView (LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) => new FormsPageView (Context, page);
+
+			public override void OnResume () => page.SendAppearing ();
+
+			public override void OnPause () => page.SendDisappearing ();
 		}
 	}
 

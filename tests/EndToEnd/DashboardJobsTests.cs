@@ -1,0 +1,56 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Threading.Tasks;
+using Xunit;
+
+namespace Ralvador.Tests.EndToEnd;
+
+/// <summary>The dashboard's jobs as the user (Alex Berger, user 1001 of the seed) does them: login, a car, its tabs.</summary>
+[Collection("App")]
+public class DashboardJobsTests
+{
+    private static Task<string> OnCar(string car, params string[] commands) =>
+        Start.Run(new[] { "tap Login", "wait 1500", "tap " + car, "wait 2000" }.Concat(commands).ToArray());
+
+    [Fact]
+    public async Task Opening_the_lock_box_puts_the_users_event_of_today_on_top_of_the_logbook()
+    {
+        var output = await OnCar("Family car", "tap ic_lock_opened", "wait 11000", "tap Users", "wait 1000", "tap Logbook", "wait 1500", "screen");
+
+        var screen = output.After("screen");
+        var today = DateTime.Now.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
+        Assert.Contains("== CarEventLogActivity", screen);
+        Assert.Matches("GeneralListRowText1 \"Alex Berger\"\\s+TextView #GeneralListRowText2 \"" + today, screen);
+        Assert.True(screen.IndexOf(today, StringComparison.Ordinal) < screen.IndexOf("03/02/2025", StringComparison.Ordinal));
+    }
+
+    [Fact]
+    public async Task Details_show_the_cars_box_and_key()
+    {
+        var screen = (await OnCar("Family car", "tap Details", "wait 1000", "screen")).After("screen");
+
+        Assert.Matches("\"Box ID\"\\s+Label #_text2 \"C3-06-48-D5\"", screen);
+        Assert.Matches("\"Firmware version\"\\s+Label #_text2 \"1000005\"", screen);
+        Assert.Contains("The digital key is stored on this phone.", screen);
+        Assert.Contains("menu: #menu_dashboard_edit \"Edit\"", screen);
+    }
+
+    [Fact]
+    public async Task Location_shows_the_address_and_starts_navigation_to_the_car()
+    {
+        var output = await OnCar("Family car", "tap Location", "wait 2500", "screen", "tap Start navigation");
+
+        Assert.Contains("Label \"Leopoldstraße 12, 80802 München\"", output.After("screen"));
+        Assert.Contains("opened: map: 48.1593,11.5853 Family car (Walking)", output.After("tap Start navigation"));
+    }
+
+    [Fact]
+    public async Task Users_lists_the_cars_other_users_and_their_permission()
+    {
+        var screen = (await OnCar("Family car", "tap Users", "wait 1000", "screen")).After("screen");
+
+        Assert.Matches("#_text1 \"Jonas Huber\"\\s+Switch #_switch \\[on\\]", screen);
+        Assert.Contains("Button \"Invite user\"", screen);
+    }
+}
