@@ -266,7 +266,8 @@ namespace Launcher
                     return;
                 case Image image:
                     text = (image.Source as FileImageSource)?.File ?? (image.Source as UriImageSource)?.Uri?.ToString();
-                    shown = Taps(image).Any() || image.Parent is Xamarin.Forms.View holder && Taps(holder).Any();
+                    shown = Taps(image).Any() || image.Parent is Xamarin.Forms.View holder && Taps(holder).Any()
+                        || image.InputTransparent && image.Opacity > 0; // an icon on a button
                     break;
                 default:
                     shown = false;

@@ -24,12 +24,11 @@ namespace Xamarin.Essentials
 
     public static class MainThread
     {
-        public static void BeginInvokeOnMainThread(Action action) => global::Android.OS.MainThreadContext.Main.Send(_ => action(), null);
-
+        public static void BeginInvokeOnMainThread(Action action) => global::Android.OS.Looper.MainContext.Instance.Send(_ => action(), null);
         public static Task InvokeOnMainThreadAsync(Func<Task> funcTask)
         {
             Task task = null;
-            global::Android.OS.MainThreadContext.Main.Send(_ => task = funcTask(), null);
+            global::Android.OS.Looper.MainContext.Instance.Send(_ => task = funcTask(), null);
             return task;
         }
     }
