@@ -1,6 +1,7 @@
 // Stand-in of Xamarin.Essentials' Permissions for this machine (the served package throws on
 // net10.0): the permission states a device holds, one per permission, granted unless set
-// otherwise. Only the members the app calls.
+// otherwise; on a fresh device (environment variable RALVADOR_PERMISSIONS is "ask") they start
+// denied and asking is answered "allow". Only the members the app calls.
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -20,19 +21,31 @@ namespace Xamarin.Essentials
     {
         private static readonly Dictionary<Type, PermissionStatus> States = new Dictionary<Type, PermissionStatus>();
 
+        private static readonly bool Fresh = Environment.GetEnvironmentVariable("RALVADOR_PERMISSIONS") == "ask";
+
         public static Task<PermissionStatus> CheckStatusAsync<TPermission>() where TPermission : BasePermission, new()
         {
             lock (States)
             {
-                return Task.FromResult(States.TryGetValue(typeof(TPermission), out var status) ? status : PermissionStatus.Granted);
+                return Task.FromResult(States.TryGetValue(typeof(TPermission), out var status) ? status
+                    : Fresh ? PermissionStatus.Denied : PermissionStatus.Granted);
             }
         }
 
         /// <summary>
-        /// Asking gives the state the user answers with on this device (see SetStatus).
+        /// Asking gives the state the user answers with on this device (see SetStatus); on a fresh
+        /// device a permission not yet answered is allowed.
         /// </summary>
-        public static Task<PermissionStatus> RequestAsync<TPermission>() where TPermission : BasePermission, new() =>
-            CheckStatusAsync<TPermission>();
+        public static Task<PermissionStatus> RequestAsync<TPermission>() where TPermission : BasePermission, new()
+        {
+            lock (States)
+            {
+                if (Fresh && !States.ContainsKey(typeof(TPermission)))
+                    States[typeof(TPermission)] = PermissionStatus.Granted;
+            }
+
+            return CheckStatusAsync<TPermission>();
+        }
 
         /// <summary>
         /// What the user answered on this device for <typeparamref name="TPermission"/>.

@@ -50,4 +50,29 @@ public class StartupTests
         Assert.Contains("\"The van \"", output.After(link));
         Assert.Contains("#_nameLabel \"Maria's van\"", output.After("screen"));
     }
+
+    [Fact]
+    public async Task On_a_fresh_device_login_asks_for_the_permissions_on_continue_and_skip_goes_on_without()
+    {
+        Environment.SetEnvironmentVariable("RALVADOR_PERMISSIONS", "ask");
+        string output, skipped;
+        try
+        {
+            output = await Start.Run("tap Login", "wait 1500", "tap Continue", "wait 1500", "tap Family car", "wait 1500");
+            skipped = await Start.Run("tap Login", "wait 1500", "tap Skip", "wait 1500", "tap Family car", "wait 1500");
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("RALVADOR_PERMISSIONS", null);
+        }
+
+        var permissions = output[..output.IndexOf("> tap Continue")];
+        Assert.Contains("-- Forms page PermissionsPage --", permissions);
+        Assert.Contains("Label \"To open your vehicle with your phone, the app needs notifications, your location while in use and Bluetooth.\"", permissions);
+        Assert.Contains("Button \"Skip\"", permissions);
+        Assert.Contains("== MainFormsActivity ==", output.After("tap Continue"));
+        Assert.Contains("== DashboardFormsActivity ==", output.After("tap Family car"));
+        Assert.Contains("== MainFormsActivity ==", skipped.After("tap Skip"));
+        Assert.Contains("\"Location permission is not granted.\"", skipped.After("wait 1500"));
+    }
 }
