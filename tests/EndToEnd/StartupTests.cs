@@ -17,6 +17,7 @@ public class StartupTests
         var screen = output.After("screen");
         Assert.Contains("== OnboardingActivity ==", screen);
         Assert.Contains("#btn_onboarding_login", screen);
+        Assert.Contains("#tv_onboarding_item_info \"Your car key on your phone: open your vehicle, share it with others and see where it is.\"", screen);
     }
 
     [Fact]
