@@ -104,7 +104,7 @@ public static class BackendApp
                 user[field] = (string)b[field];
             }
 
-            if (b["Image"] != null) user["ImageUrl"] = SaveImage(store, r, "user-" + user["Id"], (string)b["Image"]);
+            if (b["Image"] != null) user["ImageUrl"] = (string)b["Image"] == "" ? null : SaveImage(store, r, "user-" + user["Id"], (string)b["Image"]);
             user["Modified"] = Now;
             return Ok(UserJson(user));
         }));

@@ -1,6 +1,7 @@
 // Stand-in of Plugin.Media for this machine: the device's camera and photo gallery. The camera
 // "sees" the picture file set in CameraImage and the user picks the file set in GalleryImage
-// (null: the user cancels); a taken photo is stored under the app's Pictures folder in the
+// (null: the user cancels; both start as a blank placeholder picture, Pictures/blank.png, a
+// grey 16x16 PNG written at start); a taken photo is stored under the app's Pictures folder in the
 // directory and name asked for, a picked one copied there. Pictures are not re-encoded. Only the
 // members the app calls.
 using System;
@@ -12,11 +13,20 @@ namespace Plugin.Media
 {
     public class MediaImplementation : IMedia
     {
-        public string CameraImage { get; set; }
-
-        public string GalleryImage { get; set; }
-
         public static string PicturesFolder { get; set; } = Path.Combine(AppContext.BaseDirectory, "Pictures");
+
+        public string CameraImage { get; set; } = BlankPicture();
+
+        public string GalleryImage { get; set; } = BlankPicture();
+
+        private static string BlankPicture()
+        {
+            Directory.CreateDirectory(PicturesFolder);
+            var path = Path.Combine(PicturesFolder, "blank.png");
+            File.WriteAllBytes(path, Convert.FromBase64String(
+                "iVBORw0KGgoAAAANSUhEUgAAABAAAAAQCAIAAACQkWg2AAAAFElEQVR42mO4SyJgGNUwqmH4agAAdomXHx+VErsAAAAASUVORK5CYII="));
+            return path;
+        }
 
         public Task<bool> Initialize() => Task.FromResult(true);
 

@@ -1,3 +1,5 @@
+using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using Xunit;
 
@@ -38,5 +40,18 @@ public class EditProfileTests
         Assert.Contains("== OnboardingActivity ==", output.After("answer Delete"));
         Assert.Contains("#_nameLabel \"Demo vehicle\"", output.After("wait 2000"));
         Assert.DoesNotContain("alex.berger@example.com", output.After("tap ic_profile_24"));
+    }
+
+    [Fact]
+    public async Task A_taken_or_chosen_photo_is_uploaded_and_a_deleted_one_is_gone()
+    {
+        var output = await Start.Run(Edit[0], Edit[1], Edit[2], Edit[3], "tap _image", "answer Take photo", "tap Save changes", "wait 1000",
+            Edit[3], "tap _image", "answer Choose photo", "screen", "tap Save changes", "wait 1000", Edit[3], "tap _image", "answer Delete photo",
+            "tap Save changes", "wait 1000", Edit[3]);
+
+        Assert.Contains("/Pictures/picked/blank.png\"", output.After("screen"));
+        var uploads = Regex.Matches(output, "#_image \"(http://127.0.0.1:\\d+/images/user-1001-\\d+)\"").Select(m => m.Groups[1].Value);
+        Assert.Equal(2, uploads.Distinct().Count());
+        Assert.Contains("#_image \"\"", output.After(Edit[3]));
     }
 }
