@@ -38,13 +38,13 @@ namespace Launcher
     {
         private readonly Dictionary<int, string> _ids = new Dictionary<int, string>();
         private readonly Dictionary<ItemsView, Dictionary<object, Xamarin.Forms.View>> _itemViews = new Dictionary<ItemsView, Dictionary<object, Xamarin.Forms.View>>();
-        private int _dialogsSeen, _launchesSeen;
+        private int _dialogsSeen, _launchesSeen, _othersSeen;
 
         // The frame being rendered.
         private StringBuilder _text;
         private List<Target> _targets;
         private Dictionary<Element, ItemNode> _roots;
-        private int _dialogCount, _launchCount;
+        private int _dialogCount, _launchCount, _otherCount;
 
         public Screen(Assembly app)
         {
@@ -76,6 +76,7 @@ namespace Launcher
             Console.Write(last ?? Render());
             _dialogsSeen = _dialogCount;
             _launchesSeen = _launchCount;
+            _othersSeen = _otherCount;
         }
 
         /// <summary>
@@ -152,6 +153,12 @@ namespace Launcher
             _launchCount = launches.Count;
             foreach (var launch in launches.Skip(Math.Min(_launchesSeen, launches.Count)))
                 Line(0, "opened: " + launch);
+            lock (AndroidSystem.OtherApps)
+            {
+                _otherCount = AndroidSystem.OtherApps.Count;
+                foreach (var other in AndroidSystem.OtherApps.Skip(Math.Min(_othersSeen, _otherCount)))
+                    Line(0, "opened: " + other);
+            }
             return _text.ToString();
         }
 

@@ -1,5 +1,6 @@
 // Stand-in of Plugin.BluetoothLE for this machine: the phone's Bluetooth adapter, holding only
-// its status (powered on unless set otherwise). Only the members the app calls.
+// its status (powered on unless set otherwise, or off from the start where the environment
+// variable RALVADOR_BLUETOOTH is "off"). Only the members the app calls.
 namespace Plugin.BluetoothLE
 {
     public enum AdapterStatus
@@ -18,7 +19,8 @@ namespace Plugin.BluetoothLE
 
     public class Adapter : IAdapter
     {
-        public AdapterStatus Status { get; set; } = AdapterStatus.PoweredOn;
+        public AdapterStatus Status { get; set; } =
+            System.Environment.GetEnvironmentVariable("RALVADOR_BLUETOOTH") == "off" ? AdapterStatus.PoweredOff : AdapterStatus.PoweredOn;
     }
 
     public static class CrossBleAdapter

@@ -1,6 +1,6 @@
 // Stand-in of Xamarin.Essentials' DeviceInfo and MainThread for this machine: the device is this
 // machine (OS version read from it), a physical device unless set otherwise; the app's main
-// thread is the thread that calls in. Only the members the app calls.
+// thread is the caller's, with the Android stand-in's main thread context. Only the members the app calls.
 using System;
 using System.Threading.Tasks;
 
@@ -24,7 +24,13 @@ namespace Xamarin.Essentials
 
     public static class MainThread
     {
-        public static void BeginInvokeOnMainThread(Action action) => action();
-        public static Task InvokeOnMainThreadAsync(Func<Task> funcTask) => funcTask();
+        public static void BeginInvokeOnMainThread(Action action) => global::Android.App.AndroidSystem.RunOnMainThread(action);
+
+        public static Task InvokeOnMainThreadAsync(Func<Task> funcTask)
+        {
+            Task task = null;
+            BeginInvokeOnMainThread(() => task = funcTask());
+            return task;
+        }
     }
 }

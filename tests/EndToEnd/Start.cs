@@ -23,6 +23,7 @@ public static class Start
         await server.StartAsync();
         var settings = File.ReadAllText(Settings);
         var home = Directory.CreateTempSubdirectory("ralvador-e2e").FullName;
+        Directory.CreateDirectory(Path.Combine(home, "Documents"));
         try
         {
             File.WriteAllText(Settings, settings.Replace("http://127.0.0.1:5180", server.Urls.First()));

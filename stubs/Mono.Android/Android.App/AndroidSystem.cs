@@ -6,6 +6,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using Android.Content;
 using Java.Interop;
 
@@ -32,14 +33,23 @@ namespace Android.App
 			services.Clear ();
 			AlarmManager.Instance.Clear ();
 			NotificationManager.Instance.CancelAll ();
+			SynchronizationContext.SetSynchronizationContext (mainThread);
 			var app = (Application) Jvm.CreatePeer (applicationType);
 			Application.Context = app;
 			app.OnCreate ();
 			return app;
 		}
 
+		/// <summary>What the app asked other apps to show (an intent naming no class of its own: a settings screen, a link), in order.</summary>
+		public static List<string> OtherApps { get; } = new List<string> ();
+
 		public static Activity StartActivity (Intent intent)
 		{
+			if (intent.Component == null && intent.Action != null) {
+				lock (OtherApps)
+					OtherApps.Add ((intent.Action + " " + intent.Data).Trim ());
+				return null;
+			}
 			if (intent.Component == null || !typeof (Activity).IsAssignableFrom (intent.Component))
 				throw new ActivityNotFoundException ("No Activity found to handle " + (intent.Component?.FullName ?? intent.Action + " " + intent.Data));
 			var previous = Current;
@@ -95,6 +105,29 @@ namespace Android.App
 				Notify (Current, Application.ActivityState.Started);
 				Current.Resume ();
 				Notify (Current, Application.ActivityState.Resumed);
+			}
+		}
+
+		/// <summary>The app's main thread as code awaiting on it sees it: what is posted runs with it current.</summary>
+		sealed class MainThread : SynchronizationContext
+		{
+			public override void Post (SendOrPostCallback d, object state) =>
+				ThreadPool.QueueUserWorkItem (_ => RunOnMainThread (() => d (state)));
+
+			public override SynchronizationContext CreateCopy () => this;
+		}
+
+		static readonly MainThread mainThread = new MainThread ();
+
+		/// <summary>Runs the action at once, as on the main thread: awaits in it come back to the main thread.</summary>
+		public static void RunOnMainThread (Action action)
+		{
+			var caller = SynchronizationContext.Current;
+			SynchronizationContext.SetSynchronizationContext (mainThread);
+			try {
+				action ();
+			} finally {
+				SynchronizationContext.SetSynchronizationContext (caller);
 			}
 		}
 

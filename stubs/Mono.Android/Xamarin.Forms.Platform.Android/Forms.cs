@@ -51,7 +51,7 @@ namespace Xamarin.Forms.Platform.Android
 
 			public OSAppTheme RequestedTheme => OSAppTheme.Light;
 
-			public void BeginInvokeOnMainThread (Action action) => action ();
+			public void BeginInvokeOnMainThread (Action action) => global::Android.App.AndroidSystem.RunOnMainThread (action);
 
 			public Ticker CreateTicker () => new TimerTicker ();
 
