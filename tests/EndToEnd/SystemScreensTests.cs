@@ -27,4 +27,25 @@ public class SystemScreensTests
         Assert.Contains("\"Location is on.\"", screen);
         Assert.Contains("opened: android.settings.BLUETOOTH_SETTINGS", output.After("tap Change settings"));
     }
+
+    [Fact]
+    public async Task The_lab_menu_reached_as_am_start_does_switches_a_feature_on_for_good()
+    {
+        var output = await Start.Run("start LabMenuActivity", "tap Sounds", "back", "start LabMenuActivity");
+
+        var before = output.After("start LabMenuActivity");
+        var sounds = before[before.IndexOf("\"Sounds\"")..];
+        Assert.Contains("Toolbar #my_toolbar \"Lab Features\"", before);
+        Assert.Contains("#GeneralListRowDisclosureChecked\n", sounds[..sounds.IndexOf("#GeneralListRowDisclosureUnchecked")]);
+    }
+
+    [Fact]
+    public async Task The_logger_reached_as_am_start_does_lists_what_the_app_logged()
+    {
+        var output = await Start.Run("tap Login", "wait 1500", "start LoggerActivity");
+
+        var screen = output.After("start LoggerActivity");
+        Assert.Contains("== LoggerActivity", screen);
+        Assert.Contains("\"[Tk] Login successful.\"", screen);
+    }
 }
