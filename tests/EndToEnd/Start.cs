@@ -10,8 +10,9 @@ namespace Ralvador.Tests.EndToEnd;
 
 /// <summary>
 /// The README's start, as a user runs it: the backend stand-in (on a free port, named in the app's
-/// settings file beside the tests), then the launcher in its own process with a fresh home, fed the
-/// user's commands; returns what the launcher printed. Runs in the "App" collection, alone.
+/// settings file beside the tests), then the launcher in its own process with a fresh home and no
+/// settings kept from an earlier run (Plugin.Settings' file), fed the user's commands; returns what
+/// the launcher printed. Runs in the "App" collection, alone.
 /// </summary>
 public static class Start
 {
@@ -24,6 +25,7 @@ public static class Start
         var settings = File.ReadAllText(Settings);
         var home = Directory.CreateTempSubdirectory("ralvador-e2e").FullName;
         Directory.CreateDirectory(Path.Combine(home, "Documents"));
+        File.Delete(Path.Combine(AppContext.BaseDirectory, "settings.json"));
         try
         {
             File.WriteAllText(Settings, settings.Replace("http://127.0.0.1:5180", server.Urls.First()));
