@@ -75,11 +75,11 @@ namespace Acr.UserDialogs
         }
 
         /// <summary>
-        /// Dialogs that wait for a button.
+        /// Dialogs that wait for a button (not closed by the app).
         /// </summary>
         public static IReadOnlyList<ShownDialog> Pending
         {
-            get { lock (Items) return Items.Where(x => x.Buttons.Length > 0 && x.Answer == null).ToList(); }
+            get { lock (Items) return Items.Where(x => x.Buttons.Length > 0 && x.Answer == null && !x.Reply.Task.IsCanceled).ToList(); }
         }
 
         /// <summary>
@@ -90,7 +90,7 @@ namespace Acr.UserDialogs
             ShownDialog dialog;
             lock (Items)
             {
-                dialog = Items.FirstOrDefault(x => x.Answer == null && x.Buttons.Any(b => string.Equals(b, button, StringComparison.OrdinalIgnoreCase)));
+                dialog = Items.FirstOrDefault(x => x.Answer == null && !x.Reply.Task.IsCanceled && x.Buttons.Any(b => string.Equals(b, button, StringComparison.OrdinalIgnoreCase)));
                 if (dialog == null)
                 {
                     return false;
@@ -157,8 +157,9 @@ namespace Acr.UserDialogs
 
         public IDisposable Alert(AlertConfig config)
         {
-            AlertAsync(config);
-            return new Closer();
+            var closing = new CancellationTokenSource();
+            AlertAsync(config, closing.Token);
+            return new Closer(closing.Cancel);
         }
 
         public Task AlertAsync(AlertConfig config, CancellationToken? cancelToken = null) =>
@@ -224,9 +225,11 @@ namespace Acr.UserDialogs
 
         private class Closer : IDisposable
         {
-            public void Dispose()
-            {
-            }
+            private readonly Action _close;
+
+            public Closer(Action close = null) => _close = close;
+
+            public void Dispose() => _close?.Invoke();
         }
     }
 }

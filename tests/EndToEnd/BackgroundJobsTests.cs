@@ -1,0 +1,37 @@
+using System.Linq;
+using System.Threading.Tasks;
+using Xunit;
+
+namespace Ralvador.Tests.EndToEnd;
+
+[Collection("App")]
+public class BackgroundJobsTests
+{
+    [Fact]
+    public async Task A_push_shows_one_alert_in_the_foreground_and_a_notification_in_the_background_that_opens_the_app()
+    {
+        var output = await Start.Run("tap Login", "wait 1500",
+            "push {\"msg_type\": \"9\", \"title\": \"Booking\", \"body\": \"Cancelled by Bea\"}",
+            "push {\"msg_type\": \"10\", \"title\": \"Booking\", \"body\": \"Moved by Bea\"}",
+            "background", "push {\"msg_type\": \"13\", \"title\": \"Family car\", \"body\": \"Bea asks for the car\"}",
+            "tap Bea asks");
+
+        var foreground = output.After("push {\"msg_type\": \"10\", \"title\": \"Booking\", \"body\": \"Moved by Bea\"}");
+        Assert.Contains("dialog: [Alert] Booking Moved by Bea <Ok>", foreground);
+        Assert.DoesNotContain("Cancelled by Bea", foreground);
+        Assert.Contains("notification 1: Family car: Bea asks for the car", output.After("push {\"msg_type\": \"13\", \"title\": \"Family car\", \"body\": \"Bea asks for the car\"}"));
+        var opened = output.After("tap Bea asks");
+        Assert.Contains("== MainFormsActivity ==\n", opened);
+        Assert.DoesNotContain("notification 1", opened);
+    }
+
+    [Fact]
+    public async Task A_key_refresh_push_runs_the_key_sync_service()
+    {
+        var output = await Start.Run("tap Login", "wait 1500", "background", "push {\"msg_type\": \"16\"}", "wait 1500", "start LoggerActivity");
+
+        var log = output.After("start LoggerActivity");
+        Assert.Equal(3, log.Split("Polling successful").Length - 1);
+        Assert.DoesNotContain("dialog:", log);
+    }
+}
