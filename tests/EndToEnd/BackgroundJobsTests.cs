@@ -34,4 +34,15 @@ public class BackgroundJobsTests
         Assert.Equal(3, log.Split("Polling successful").Length - 1);
         Assert.DoesNotContain("dialog:", log);
     }
+
+    [Fact]
+    public async Task The_sync_alarm_in_the_background_notifies_of_a_key_in_error_and_the_notification_opens_the_key_list()
+    {
+        var output = await Start.Run("tap Login", "wait 1500", "background", "alarm", "tap Digital keys", "wait 1000");
+
+        Assert.Contains("notification 0: Digital keys: Your digital keys have been updated.", output.After("alarm"));
+        var keys = output.After("wait 1000");
+        Assert.Contains("== DigitalKeyActivity ==", keys);
+        Assert.Contains("\"City car\"\n      TextView #GeneralListRowText2 \"Expired\"", keys);
+    }
 }
