@@ -185,13 +185,15 @@ namespace Launcher
                 Host.SelectMenuItem(activity, item);
         }
 
-        /// <summary>As `am start -n` does: the activity class named, by its name or full name.</summary>
+        /// <summary>As `am start -n` (or `am startservice -n`) does: the activity (or service) class named, by its name or full name.</summary>
         private void Start(string name)
         {
-            var type = _app.GetTypes().FirstOrDefault(t => typeof(Activity).IsAssignableFrom(t) && !t.IsAbstract
+            var type = _app.GetTypes().FirstOrDefault(t => (typeof(Activity).IsAssignableFrom(t) || typeof(Service).IsAssignableFrom(t)) && !t.IsAbstract
                 && (string.Equals(t.Name, name, StringComparison.OrdinalIgnoreCase) || t.FullName == name));
             if (type == null)
-                Say($"the app has no activity \"{name}\"");
+                Say($"the app has no activity or service \"{name}\"");
+            else if (typeof(Service).IsAssignableFrom(type))
+                Android.App.Application.Context.StartService(new Intent(Android.App.Application.Context, type));
             else
                 AndroidSystem.StartActivity(new Intent(Android.App.Application.Context, type));
         }

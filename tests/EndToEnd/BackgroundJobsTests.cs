@@ -45,4 +45,12 @@ public class BackgroundJobsTests
         Assert.Contains("== DigitalKeyActivity ==", keys);
         Assert.Contains("\"City car\"\n      TextView #GeneralListRowText2 \"Expired\"", keys);
     }
+
+    [Fact]
+    public async Task The_background_location_service_started_as_am_startservice_does_shows_that_it_records()
+    {
+        var output = await Start.Run("tap Login", "wait 1500", "background", "start BackgroundLocationService");
+
+        Assert.Contains("notification 64: ralvador: ralvador is recording your current trip.", output.After("start BackgroundLocationService"));
+    }
 }

@@ -34,7 +34,12 @@ namespace Android.App
 			if (startId == StartId)
 				StopSelf ();
 		}
-		public void StartForeground (int id, Notification notification) => ForegroundNotification = notification;
+		/// <summary>A foreground service shows its notification while it runs.</summary>
+		public void StartForeground (int id, Notification notification)
+		{
+			ForegroundNotification = notification;
+			NotificationManager.Instance.Notify (id, notification);
+		}
 	}
 
 	public enum StartCommandResult { StickyCompatibility = 0, Sticky = 1, NotSticky = 2, RedeliverIntent = 3 }
