@@ -6,6 +6,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using Android.Content;
 using Java.Interop;
 
@@ -39,8 +40,16 @@ namespace Android.App
 			return app;
 		}
 
+		/// <summary>What the app asked other apps to show (an intent naming no class of its own: a settings screen, a link), in order.</summary>
+		public static List<string> OtherApps { get; } = new List<string> ();
+
 		public static Activity StartActivity (Intent intent)
 		{
+			if (intent.Component == null && intent.Action != null) {
+				lock (OtherApps)
+					OtherApps.Add ((intent.Action + " " + intent.Data).Trim ());
+				return null;
+			}
 			if (intent.Component == null || !typeof (Activity).IsAssignableFrom (intent.Component))
 				throw new ActivityNotFoundException ("No Activity found to handle " + (intent.Component?.FullName ?? intent.Action + " " + intent.Data));
 			var previous = Current;
