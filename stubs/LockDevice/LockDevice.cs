@@ -45,6 +45,7 @@ public class LockDevice : JavaSide
     {
         var device = new LockDevice(Path.Combine(AppContext.BaseDirectory, "locks.json"));
         Register(device);
+        Android.Bluetooth.LE.BluetoothLeScanner.InReach = device.Advertisements;
         Register(new Bean("Status", "code", "message"));
         Register(new Bean("UserIdentity", "ipId", "token"));
         Register(new Bean("LockState", "manufacturerId", "fwType", "fwVersion"));
@@ -194,6 +195,15 @@ public class LockDevice : JavaSide
         var after = _locks.Where(Nearby).ToList();
         if (!before.SequenceEqual(after))
             Fire(_lockListeners, string.Join(",", after.Select(l => Base64((string)l["Id"]))));
+    }
+
+    /// <summary>What a BLE scan hears: each lock in reach advertises its id (manufacturer data), at a near signal.</summary>
+    private IEnumerable<Android.Bluetooth.LE.ScanResult> Advertisements()
+    {
+        lock (this)
+            return _locks.Where(l => (bool)l["InReach"]).Select(l => new Android.Bluetooth.LE.ScanResult(
+                new Android.Bluetooth.BluetoothDevice("00:00:" + ((string)l["Id"]).Replace('-', ':')),
+                new Android.Bluetooth.LE.ScanRecord((int)l["ManufacturerId"], Convert.FromHexString(((string)l["Id"]).Replace("-", ""))), -60)).ToList();
     }
 
     private bool Nearby(JsonNode found) => _scanning && found != null && (bool)found["InReach"];

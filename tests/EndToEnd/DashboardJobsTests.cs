@@ -53,4 +53,13 @@ public class DashboardJobsTests
         Assert.Matches("#_text1 \"Jonas Huber\"\\s+Switch #_switch \\[on\\]", screen);
         Assert.Contains("Button \"Invite user\"", screen);
     }
+
+    [Fact]
+    public async Task Settings_show_the_boxs_signal_and_auto_trigger_opens_it_once_near_enough()
+    {
+        var output = await OnCar("Family car", "tap Settings", "wait 1500", "screen", "tap Switch", "wait 2500", "screen");
+
+        Assert.Matches("\"Average RSSI \\(3 Samples\\)\"\\s+Label \"-60 dBm\"", output.After("wait 1500"));
+        Assert.Matches("\"Auto Trigger\"\\s+Switch \\[off\\]", output.After("screen"));
+    }
 }

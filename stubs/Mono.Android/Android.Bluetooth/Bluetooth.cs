@@ -84,6 +84,13 @@ namespace Android.Bluetooth.LE
 		public Android.Util.SparseArray ManufacturerSpecificData { get; } = new Android.Util.SparseArray ();
 		public byte[] GetManufacturerSpecificData (int manufacturerId) => ManufacturerData.TryGetValue (manufacturerId, out var data) ? data : null;
 		internal System.Collections.Generic.Dictionary<int, byte[]> ManufacturerData { get; } = new System.Collections.Generic.Dictionary<int, byte[]> ();
+		public ScanRecord () { }
+		/// <summary>An advertisement with one manufacturer-data entry.</summary>
+		public ScanRecord (int manufacturerId, byte[] data)
+		{
+			ManufacturerSpecificData.Put (manufacturerId, null);
+			ManufacturerData [manufacturerId] = data;
+		}
 		public System.Collections.Generic.IList<Android.OS.ParcelUuid> ServiceUuids { get; set; }
 		public System.Collections.Generic.IDictionary<int, byte[]> AdvertisingDataMap { get; } = new System.Collections.Generic.Dictionary<int, byte[]> ();
 	}
@@ -102,13 +109,22 @@ namespace Android.Bluetooth.LE
 		public int Rssi { get; }
 	}
 
-	/// <summary>The BLE scanner; this machine has no radio, so nothing is ever found.</summary>
+	/// <summary>The BLE scanner; this machine has no radio: a scan hears what <see cref="InReach"/> gives (the lock stand-in's locks in reach), once a second.</summary>
 	[Register ("android/bluetooth/le/BluetoothLeScanner", DoNotGenerateAcw = true)]
 	public sealed class BluetoothLeScanner : Java.Lang.Object
 	{
 		internal BluetoothLeScanner () { }
 		public ScanCallback Callback { get; private set; }
-		public void StartScan (System.Collections.Generic.IList<ScanFilter> filters, ScanSettings settings, ScanCallback callback) => Callback = callback;
+		public static Func<System.Collections.Generic.IEnumerable<ScanResult>> InReach { get; set; }
+		public void StartScan (System.Collections.Generic.IList<ScanFilter> filters, ScanSettings settings, ScanCallback callback)
+		{
+			Callback = callback;
+			System.Threading.Tasks.Task.Run (async () => {
+				for (; Callback == callback; await System.Threading.Tasks.Task.Delay (1000))
+					foreach (var result in InReach?.Invoke () ?? Array.Empty<ScanResult> ())
+						callback.OnScanResult (ScanCallbackType.AllMatches, result);
+			});
+		}
 		public void StopScan (ScanCallback callback) => Callback = null;
 	}
 }
