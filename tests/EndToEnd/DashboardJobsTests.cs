@@ -62,4 +62,14 @@ public class DashboardJobsTests
         Assert.Matches("\"Average RSSI \\(3 Samples\\)\"\\s+Label \"-60 dBm\"", output.After("wait 1500"));
         Assert.Matches("\"Auto Trigger\"\\s+Switch \\[off\\]", output.After("screen"));
     }
+
+    [Fact]
+    public async Task Firmware_update_downloads_and_installs_the_newer_version_on_the_box()
+    {
+        var output = await OnCar("Family car", "tap Firmware", "wait 3000", "screen", "tap Install firmware", "answer Yes", "wait 14000", "screen");
+
+        Assert.Contains("Label \"A firmware update is available. Version 35.\"", output.After("wait 3000"));
+        Assert.Matches("\"Installed version\"\\s+Label \"Version 35\"", output.After("screen"));
+        Assert.Contains("dialog: [Alert] The firmware was installed.", output.After("screen"));
+    }
 }

@@ -130,14 +130,14 @@ public class LockServiceTests : IDisposable
         Assert.Empty(await app.Keys());
         Assert.Null(_services.Database.GetLocalKeyInfos());
         Assert.False(app.IsBoxInReach(Golf));
-        Assert.Equal("Argument obrevanUserId must not be null or empty.", (await app.DownloadFirmwareAsync(Golf, "fw-87-wma22-1000010")).Message);
+        Assert.Equal("Argument obrevanUserId must not be null or empty.", (await app.DownloadFirmwareAsync(Golf, "fkfw1-35")).Message);
     }
 
     [Fact]
     public async Task FirmwareObservable_reads_the_locks_version()
     {
         var app = await LoggedIn();
-        Assert.Equal("1000005", (await app.FirmwareObservable(Golf).Timeout(TimeSpan.FromSeconds(5))).Model);
+        Assert.Equal("33", (await app.FirmwareObservable(Golf).Timeout(TimeSpan.FromSeconds(5))).Model);
         await Assert.ThrowsAnyAsync<Exception>(async () => await app.FirmwareObservable(Van).Timeout(TimeSpan.FromSeconds(5)));
     }
 
@@ -149,11 +149,11 @@ public class LockServiceTests : IDisposable
         Assert.Null(other.Model);
         Assert.Contains("No firmware", other.Message);
 
-        var package = await app.DownloadFirmwareAsync(Golf, "fw-87-wma22-1000010");
+        var package = await app.DownloadFirmwareAsync(Golf, "fkfw1-35");
         var percents = new List<int>();
         Assert.True((await app.InstallFirmwareAsync(Golf, package.Model, percents.Add)).Model);
         Assert.Equal(new[] { 12, 25, 37, 50, 62, 75, 87, 100 }, percents);
-        Assert.Equal("1000010", (await app.FirmwareObservable(Golf).Timeout(TimeSpan.FromSeconds(5))).Model);
+        Assert.Equal("35", (await app.FirmwareObservable(Golf).Timeout(TimeSpan.FromSeconds(5))).Model);
     }
 
     [Fact]
