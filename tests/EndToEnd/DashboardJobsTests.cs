@@ -31,7 +31,7 @@ public class DashboardJobsTests
         var screen = (await OnCar("Family car", "tap Details", "wait 1000", "screen")).After("screen");
 
         Assert.Matches("\"Box ID\"\\s+Label #_text2 \"C3-06-48-D5\"", screen);
-        Assert.Matches("\"Firmware version\"\\s+Label #_text2 \"1000005\"", screen);
+        Assert.Matches("\"Firmware version\"\\s+Label #_text2 \"33\"", screen);
         Assert.Contains("The digital key is stored on this phone.", screen);
         Assert.Contains("menu: #menu_dashboard_edit \"Edit\"", screen);
     }
