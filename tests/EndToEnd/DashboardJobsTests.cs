@@ -72,4 +72,14 @@ public class DashboardJobsTests
         Assert.Matches("\"Installed version\"\\s+Label \"Version 35\"", output.After("screen"));
         Assert.Contains("dialog: [Alert] The firmware was installed.", output.After("screen"));
     }
+
+    [Fact]
+    public async Task Editing_the_car_saves_its_new_name_and_plate_and_the_details_show_them()
+    {
+        var screen = (await OnCar("Family car", "tap Details", "wait 1000", "menu Edit", "wait 1500", "type edit_car_name Holiday car",
+            "type edit_car_license_plate M-RA 777", "tap Save changes", "wait 2500", "screen")).After("screen");
+
+        Assert.Contains("-- Forms page DashboardPage \"Holiday car\" --", screen);
+        Assert.Matches("\"License plate\"\\s+Label #_text2 \"M-RA 777\"", screen);
+    }
 }
