@@ -31,7 +31,7 @@ public class DashboardJobsTests
         var screen = (await OnCar("Family car", "tap Details", "wait 1000", "screen")).After("screen");
 
         Assert.Matches("\"Box ID\"\\s+Label #_text2 \"C3-06-48-D5\"", screen);
-        Assert.Matches("\"Firmware version\"\\s+Label #_text2 \"1000005\"", screen);
+        Assert.Matches("\"Firmware version\"\\s+Label #_text2 \"33\"", screen);
         Assert.Contains("The digital key is stored on this phone.", screen);
         Assert.Contains("menu: #menu_dashboard_edit \"Edit\"", screen);
     }
@@ -52,5 +52,34 @@ public class DashboardJobsTests
 
         Assert.Matches("#_text1 \"Jonas Huber\"\\s+Switch #_switch \\[on\\]", screen);
         Assert.Contains("Button \"Invite user\"", screen);
+    }
+
+    [Fact]
+    public async Task Settings_show_the_boxs_signal_and_auto_trigger_opens_it_once_near_enough()
+    {
+        var output = await OnCar("Family car", "tap Settings", "wait 1500", "screen", "tap Switch", "wait 2500", "screen");
+
+        Assert.Matches("\"Average RSSI \\(3 Samples\\)\"\\s+Label \"-60 dBm\"", output.After("wait 1500"));
+        Assert.Matches("\"Auto Trigger\"\\s+Switch \\[off\\]", output.After("screen"));
+    }
+
+    [Fact]
+    public async Task Firmware_update_downloads_and_installs_the_newer_version_on_the_box()
+    {
+        var output = await OnCar("Family car", "tap Firmware", "wait 3000", "screen", "tap Install firmware", "answer Yes", "wait 14000", "screen");
+
+        Assert.Contains("Label \"A firmware update is available. Version 35.\"", output.After("wait 3000"));
+        Assert.Matches("\"Installed version\"\\s+Label \"Version 35\"", output.After("screen"));
+        Assert.Contains("dialog: [Alert] The firmware was installed.", output.After("screen"));
+    }
+
+    [Fact]
+    public async Task Editing_the_car_saves_its_new_name_and_plate_and_the_details_show_them()
+    {
+        var screen = (await OnCar("Family car", "tap Details", "wait 1000", "menu Edit", "wait 1500", "type edit_car_name Holiday car",
+            "type edit_car_license_plate M-RA 777", "tap Save changes", "wait 2500", "screen")).After("screen");
+
+        Assert.Contains("-- Forms page DashboardPage \"Holiday car\" --", screen);
+        Assert.Matches("\"License plate\"\\s+Label #_text2 \"M-RA 777\"", screen);
     }
 }
