@@ -60,6 +60,12 @@ public class FakeBackend : HttpMessageHandler
         lock (Requests) return Requests.FindAll(x => x.Key == key);
     }
 
+    /// <summary>Every request so far; the app's background work may be adding more.</summary>
+    public List<(string Key, string Body)> AllSent()
+    {
+        lock (Requests) return new List<(string Key, string Body)>(Requests);
+    }
+
     protected override async Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
     {
         if (Offline) throw new HttpRequestException("no network");

@@ -86,7 +86,7 @@ public class DashboardViewModelsTests
         Assert.Equal(offered, firmware.SelectedFirmware?.VersionCode);
         Assert.Equal(offered == null ? FirmwareUpdateViewModel.FirmwareUpdateStatus.CheckingFwUpdateResultUpToDate
             : FirmwareUpdateViewModel.FirmwareUpdateStatus.CheckingFwUpdateResultUpdateAvailable, firmware.Status);
-        Assert.Single(vm.App.Backend.Requests, x => x.Key.StartsWith("PUT cars/11/products/box"));
+        Assert.Single(vm.App.Backend.AllSent(), x => x.Key.StartsWith("PUT cars/11/products/box"));
     }
 
     [Fact]
@@ -119,7 +119,7 @@ public class DashboardViewModelsTests
         await VmApp.Until(() => logbook.Items.Count == 25);
         await Task.Delay(100);
         logbook.LoadMore();
-        await VmApp.Until(() => vm.App.Backend.Requests.Count(x => x.Key.Contains("/logbook/")) == 3);
+        await VmApp.Until(() => vm.App.Backend.AllSent().Count(x => x.Key.Contains("/logbook/")) == 3);
         Assert.Equal(25, logbook.Items.Count);
     }
 }

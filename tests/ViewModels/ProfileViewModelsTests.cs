@@ -75,7 +75,7 @@ public class ProfileViewModelsTests
         await edit.SaveCommand.ExecuteAsync(null);
 
         Assert.Single(DialogLog.All, x => x.Kind == "Toast");
-        Assert.DoesNotContain(vm.App.Backend.Requests, x => x.Key.StartsWith("PUT users/"));
+        Assert.DoesNotContain(vm.App.Backend.AllSent(), x => x.Key.StartsWith("PUT users/"));
         Assert.Empty(vm.Navigation);
     }
 }
