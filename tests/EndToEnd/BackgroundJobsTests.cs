@@ -25,25 +25,29 @@ public class BackgroundJobsTests
         Assert.DoesNotContain("notification 1", opened);
     }
 
-    [Fact(Skip = "broke when the job branches were merged: the key sync service's second start is omitted; to look into")]
+    [Fact]
     public async Task A_key_refresh_push_runs_the_key_sync_service()
     {
-        var output = await Start.Run("tap Login", "wait 1500", "background", "push {\"msg_type\": \"16\"}", "wait 1500", "start LoggerActivity");
+        var output = await Start.Run("tap Login", "wait 1500", "start LoggerActivity", "back", "background",
+            "push {\"msg_type\": \"16\"}", "wait 1500", "start LoggerActivity");
 
+        var polls = output[..output.IndexOf("> back")].Split("Polling successful").Length - 1;
         var log = output.After("start LoggerActivity");
-        Assert.Equal(3, log.Split("Polling successful").Length - 1);
+        Assert.Equal(polls + 1, log.Split("Polling successful").Length - 1);
         Assert.DoesNotContain("dialog:", log);
     }
 
-    [Fact(Skip = "broke when the job branches were merged: car 503 is a car-API car again, so no key is in error; needs a car with a key in error")]
+    [Fact]
     public async Task The_sync_alarm_in_the_background_notifies_of_a_key_in_error_and_the_notification_opens_the_key_list()
     {
-        var output = await Start.Run("tap Login", "wait 1500", "background", "alarm", "tap Digital keys", "wait 1000");
+        // The shared car's key has not reached the phone yet: the lock stand-in holds no grant for it.
+        var output = await Start.Run(StartupTests.InvitationLink,
+            "tap Login", "wait 6000", "background", "alarm", "tap Digital keys", "wait 1000");
 
         Assert.Contains("notification 0: Digital keys: Your digital keys have been updated.", output.After("alarm"));
         var keys = output.After("wait 1000");
         Assert.Contains("== DigitalKeyActivity ==", keys);
-        Assert.Contains("\"City car\"\n      TextView #GeneralListRowText2 \"Expired\"", keys);
+        Assert.Contains("\"Maria's van\"\n      TextView #GeneralListRowText2 \"Expired\"", keys);
     }
 
     [Fact]

@@ -38,13 +38,15 @@ public class StartupTests
         }
     }
 
+    /// <summary>Opens the seed's invitation to Maria's van (car 502) as its link does.</summary>
+    internal static readonly string InvitationLink = "start StartupActivity ralvador://open?invitation_information=" +
+        Convert.ToBase64String(Encoding.UTF8.GetBytes(
+            "{\"id\":\"5d3e7a41-2b6c-4f08-9e1d-7c4a2f9b8e63\",\"type\":1,\"sender\":\"Maria\",\"car_name\":\"The van\"}"));
+
     [Fact]
     public async Task An_invitation_link_shows_the_invitation_and_login_accepts_it()
     {
-        var invitation = Convert.ToBase64String(Encoding.UTF8.GetBytes(
-            "{\"id\":\"5d3e7a41-2b6c-4f08-9e1d-7c4a2f9b8e63\",\"type\":1,\"sender\":\"Maria\",\"car_name\":\"The van\"}"));
-        var link = "start StartupActivity ralvador://open?invitation_information=" + invitation;
-
+        var link = InvitationLink;
         var output = await Start.Run(link, "tap Login", "wait 6000", "screen");
 
         Assert.Contains("\"Maria invites you to share a vehicle.\"", output.After(link));
