@@ -10,6 +10,7 @@ using System.Threading;
 using Acr.UserDialogs;
 using Android.App;
 using Android.Content;
+using Android.Views;
 using Android.Widget;
 using Plugin.FirebasePushNotification;
 using Xamarin.Forms;
@@ -43,16 +44,16 @@ namespace Launcher
                 case "tap": Tap(rest); break;
                 case "type": TypeText(rest); break;
                 case "menu": Menu(rest); break;
-                case "back": Host.Back(); break;
+                case "back": AndroidSystem.Back(); break;
                 case "answer":
                     if (!DialogLog.Answer(rest))
                         Say($"no open dialog has the button \"{rest}\"");
                     break;
                 case "start": Start(rest); break;
                 case "push": Push(rest); break;
-                case "background": Host.Background(); break;
-                case "foreground": Host.Foreground(); break;
-                case "alarm": Say($"{Host.FireAlarms()} alarm(s) went off"); break;
+                case "background": AndroidSystem.Background(); break;
+                case "foreground": AndroidSystem.Foreground(); break;
+                case "alarm": Say($"{AndroidSystem.FireAlarms()} alarm(s) went off"); break;
                 case "wait": Thread.Sleep(int.Parse(rest)); break;
                 case "quit": return false;
                 default:
@@ -167,7 +168,7 @@ namespace Launcher
         private void TypeText(string rest)
         {
             var (key, text) = Split(rest);
-            var target = _screen.Find(key, t => t.Node is AView view && Host.IsEditText(view) || t.Node is InputView);
+            var target = _screen.Find(key, t => t.Node is EditText || t.Node is InputView);
             if (target?.Node is TextView editText)
                 editText.Text = text;
             else if (target?.Node is InputView input)
@@ -179,14 +180,14 @@ namespace Launcher
         private void Menu(string key)
         {
             var activity = AndroidSystem.Current;
-            var items = activity == null ? Enumerable.Empty<object>() : Host.MenuItems(activity).ToList();
-            var item = items.FirstOrDefault(i => _screen.IdName(Host.ItemId(i)) == key)
-                ?? items.FirstOrDefault(i => string.Equals(Host.Get(i, "Title") as string, key, StringComparison.OrdinalIgnoreCase))
+            var items = activity == null ? Enumerable.Empty<IMenuItem>() : Host.MenuItems(activity).ToList();
+            var item = items.FirstOrDefault(i => _screen.IdName(i.ItemId) == key)
+                ?? items.FirstOrDefault(i => string.Equals(i.Title, key, StringComparison.OrdinalIgnoreCase))
                 ?? (activity != null && (key == "home" || key == "up") ? Host.HomeItem() : null);
             if (item == null)
                 Say($"the menu has no \"{key}\"");
             else
-                Host.SelectMenuItem(activity, item);
+                activity.OnOptionsItemSelected(item);
         }
 
         /// <summary>As `am start -n` (or `am startservice -n`) does: the activity (or service) class named, by its name or full name, with a link as its data (`-d`) if one follows.</summary>

@@ -14,6 +14,7 @@ using Acr.UserDialogs;
 using Android.App;
 using Android.Runtime;
 using Android.Widget;
+using Toolbar = AndroidX.AppCompat.Widget.Toolbar;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using AView = Android.Views.View;
@@ -32,7 +33,7 @@ namespace Launcher
     /// <summary>A list item without a template, or a notification.</summary>
     internal sealed record ItemNode(ItemsView Owner, object Item);
 
-    internal sealed record NotificationNode(int Id, object Notification);
+    internal sealed record NotificationNode(int Id, Notification Notification);
 
     internal sealed class Screen
     {
@@ -121,10 +122,9 @@ namespace Launcher
             }
             else
             {
-                var title = Host.Get(activity, "Title") as string;
-                Line(0, $"== {activity.GetType().Name}{Quote(title)} ==" + (Host.Get(activity, "IsResumed") is false ? " (in the background)" : ""));
+                Line(0, $"== {activity.GetType().Name}{Quote(activity.Title)} ==" + (activity.IsResumed ? "" : " (in the background)"));
                 AddView(activity.Content, 1);
-                var menu = Host.MenuItems(activity).Select(i => $"{Id(IdName(Host.ItemId(i)))}{Quote(Host.Get(i, "Title") as string)}".Trim()).ToList();
+                var menu = Host.MenuItems(activity).Select(i => $"{Id(IdName(i.ItemId))}{Quote(i.Title)}".Trim()).ToList();
                 if (menu.Count > 0)
                     Line(1, "menu: " + string.Join(", ", menu));
                 if (FindPage(activity) is { } page)
@@ -145,8 +145,7 @@ namespace Launcher
                 Line(0, "toast: " + toast.Message + string.Concat(toast.Buttons.Select(b => $" <{b}>")));
             foreach (var (id, notification) in Host.Notifications())
             {
-                var title = Host.Get(notification, "Title") as string;
-                var text = Host.Get(notification, "Text") as string;
+                var (title, text) = (notification.Title, notification.Text);
                 Line(0, $"notification {id}: {title}: {text}");
                 _targets.Add(new Target { Node = new NotificationNode(id, notification), Text = title, Hint = text });
             }
@@ -172,9 +171,9 @@ namespace Launcher
         private void AddView(AView view, int depth)
         {
             var id = IdName(view.Id);
-            var text = view is TextView textView ? textView.Text : Host.Get(view, "Title") as string;
-            var hint = Host.Get(view, "Hint") as string;
-            var shown = id != null || !string.IsNullOrEmpty(text) || Host.IsEditText(view);
+            var text = view is TextView textView ? textView.Text : (view as Toolbar)?.Title;
+            var hint = (view as TextView)?.Hint;
+            var shown = id != null || !string.IsNullOrEmpty(text) || view is EditText;
             var line = $"{view.GetType().Name}{Id(id)}{Quote(text)}";
             if (view.Visibility != AViewStates.Visible)
             {
@@ -186,7 +185,7 @@ namespace Launcher
             {
                 if (string.IsNullOrEmpty(text) && !string.IsNullOrEmpty(hint))
                     line += $" (hint \"{hint}\")";
-                if (Host.Get(view, "Checked") is bool on)
+                if (view is CompoundButton { Checked: var on })
                     line += on ? " [on]" : " [off]";
                 Line(depth, line + (view.Enabled ? "" : " [disabled]"));
                 _targets.Add(new Target { Node = view, Id = id, Text = text, Hint = hint });
