@@ -26,7 +26,7 @@ public class LockDevice : JavaSide
     private readonly JsonArray _locks, _firmware;
     private readonly List<object> _keyListeners = new(), _lockListeners = new();
     private object _tokenCallback;
-    private string _user;
+    private string _user = Saved();
     private List<object> _keys = new();
     private bool _scanning;
 
@@ -35,6 +35,19 @@ public class LockDevice : JavaSide
         var data = JsonNode.Parse(File.ReadAllText(path));
         _locks = data["Locks"].AsArray();
         _firmware = data["Firmware"].AsArray();
+    }
+
+    /// <summary>The SDK keeps its logged-in user in the app's files, so a session outlives the app's process.</summary>
+    private static string SessionFile => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "lock-sdk-user");
+
+    private static string Saved() => File.Exists(SessionFile) ? File.ReadAllText(SessionFile) : null;
+
+    private static void Save(string user)
+    {
+        if (user == null)
+            File.Delete(SessionFile);
+        else if (Directory.Exists(Path.GetDirectoryName(SessionFile)))
+            File.WriteAllText(SessionFile, user);
     }
 
     /// <summary>
@@ -51,6 +64,8 @@ public class LockDevice : JavaSide
         Register(new Bean("LockState", "manufacturerId", "fwType", "fwVersion"));
         foreach (var name in new[] { "CommandResult", "UserCommandResult", "KeyInformation", "FirmwarePackage", "FirmwareContent", "FirmwareUpgradeProgress" })
             Register(new Bean(name));
+        if (device._user != null)
+            device._keys = device.KeysOf(device._user);
         return device;
     }
 
@@ -74,7 +89,7 @@ public class LockDevice : JavaSide
                 case "getUserId": return _user;
                 case "authenticate": Later(a[1], a[2], a[3], () => Authenticate()); return null;
                 case "logout":
-                    _user = null;
+                    Save(_user = null);
                     _keys = new List<object>();
                     return null;
                 case "queryLocalKeys": Later(a[0], a[1], a[2], () => _keys.ToList()); return null;
@@ -166,7 +181,7 @@ public class LockDevice : JavaSide
         }
         if (string.IsNullOrEmpty(user))
             throw new Failure(Status(300, "Access token not accepted"));
-        _user = user;
+        Save(_user = user);
         _keys = KeysOf(user);
         return user;
     }

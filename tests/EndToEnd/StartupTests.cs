@@ -21,16 +21,19 @@ public class StartupTests
     }
 
     [Fact]
-    public async Task With_the_session_of_an_earlier_login_the_app_starts_on_the_users_vehicles()
+    public async Task With_the_session_of_an_earlier_login_the_app_starts_on_the_users_vehicles_and_the_lock_knows_the_user()
     {
         var home = Directory.CreateTempSubdirectory("ralvador-e2e").FullName;
         try
         {
             await Start.RunAt(home, "tap Login", "wait 1500");
-            var screen = (await Start.RunAt(home, "screen")).After("screen");
+            var output = await Start.RunAt(home, "wait 3000", "start LoggerActivity");
 
+            var screen = output.After("wait 3000");
             Assert.Contains("== MainFormsActivity ==", screen);
             Assert.Contains("#_nameLabel \"Family car\"", screen);
+            // The lock's SDK kept its user and keys too: the start finds the keys without a failed poll.
+            Assert.DoesNotContain("Polling error", output.After("start LoggerActivity"));
         }
         finally
         {
