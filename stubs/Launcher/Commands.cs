@@ -141,6 +141,9 @@ namespace Launcher
                     case Xamarin.Forms.CheckBox check:
                         check.IsChecked = !check.IsChecked;
                         return;
+                    case ISwipeItem swipeItem:
+                        swipeItem.OnInvoked();
+                        return;
                 }
                 if (e is Xamarin.Forms.View view && Screen.Taps(view).ToList() is { Count: > 0 } taps)
                 {

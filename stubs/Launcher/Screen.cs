@@ -188,6 +188,8 @@ namespace Launcher
                     line += $" (hint \"{hint}\")";
                 if (Host.Get(view, "Checked") is bool on)
                     line += on ? " [on]" : " [off]";
+                if (view is Android.Gms.Maps.MapView map)
+                    line += string.Concat(map.Map.Markers.Select(m => FormattableString.Invariant($" [pin {m.Position.Latitude},{m.Position.Longitude}{Quote(m.Title)}]")));
                 Line(depth, line + (view.Enabled ? "" : " [disabled]"));
                 _targets.Add(new Target { Node = view, Id = id, Text = text, Hint = hint });
             }
@@ -271,6 +273,11 @@ namespace Launcher
                 case ItemsView items:
                     AddItems(items, depth);
                     return;
+                case SwipeItem swipeItem:
+                    text = swipeItem.Text;
+                    break;
+                case SwipeItemView:
+                    break;
                 case Image image:
                     text = (image.Source as FileImageSource)?.File ?? (image.Source as UriImageSource)?.Uri?.ToString();
                     shown = Taps(image).Any() || image.Parent is Xamarin.Forms.View holder && Taps(holder).Any()
@@ -292,6 +299,10 @@ namespace Launcher
             }
             foreach (var child in element.LogicalChildren.ToList())
                 AddElement(child, shown ? depth + 1 : depth);
+            // What a swipe uncovers (as the delete item of a list row), shown beside the content.
+            if (element is SwipeView swipe)
+                foreach (var item in new[] { swipe.LeftItems, swipe.RightItems, swipe.TopItems, swipe.BottomItems }.SelectMany(i => i).OfType<Element>())
+                    AddElement(item, depth);
         }
 
         public static IEnumerable<TapGestureRecognizer> Taps(Xamarin.Forms.View view) => view.GestureRecognizers.OfType<TapGestureRecognizer>();
