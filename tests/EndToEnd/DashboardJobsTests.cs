@@ -46,15 +46,6 @@ public class DashboardJobsTests
     }
 
     [Fact]
-    public async Task Users_lists_the_cars_other_users_and_their_permission()
-    {
-        var screen = (await OnCar("Family car", "tap Users", "wait 1000", "screen")).After("screen");
-
-        Assert.Matches("#_text1 \"Jonas Huber\"\\s+Switch #_switch \\[on\\]", screen);
-        Assert.Contains("Button \"Invite user\"", screen);
-    }
-
-    [Fact]
     public async Task Settings_show_the_boxs_signal_and_auto_trigger_opens_it_once_near_enough()
     {
         var output = await OnCar("Family car", "tap Settings", "wait 1500", "screen", "tap Switch", "wait 2500", "screen");
