@@ -55,6 +55,15 @@ public class DashboardJobsTests
     }
 
     [Fact]
+    public async Task Settings_of_a_box_out_of_reach_show_no_signal()
+    {
+        var screen = (await Start.Run(StartupTests.InvitationLink, "tap Login", "wait 6000", "tap Maria's van", "wait 2000",
+            "tap Settings", "wait 2000", "screen")).After("screen");
+
+        Assert.Matches("\"Average RSSI \\(3 Samples\\)\"\\s+Label \"0 dBm\"", screen);
+    }
+
+    [Fact]
     public async Task Firmware_update_downloads_and_installs_the_newer_version_on_the_box()
     {
         var output = await OnCar("Family car", "tap Firmware", "wait 3000", "screen", "tap Install firmware", "answer Yes", "wait 14000", "screen");

@@ -110,7 +110,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.ViewModel.Dashboard.Settings
                     // set from this callback.
                     _sub = observable.ObserveOn(SynchronizationContext.Current).Subscribe(boxDiscovery =>
                     {
-                        if (boxDiscovery.RssiInfos.Any())
+                        if (boxDiscovery != null && boxDiscovery.RssiInfos.Any())
                         {
                             Rssi = boxDiscovery.RssiAct;
                             // Only the first Samples readings feed the average and spread, so the
