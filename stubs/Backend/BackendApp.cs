@@ -186,9 +186,12 @@ public static class BackendApp
             if (store.Product(car, "CarApi") == null) throw new Fail(400, $"Car {car["Id"]} has no car API.");
             var command = (string)b["command"];
             if (command != "LOCK" && command != "UNLOCK") throw new Fail(400, $"Unknown command {command}.");
+            // The app's command names no user (its requests carry only the subscription key): the
+            // event goes to the car's owner, as the logbook shows each event with its user.
             store.List("Events").Add(new JsonObject
             {
-                ["CarId"] = car["Id"].DeepClone(), ["Type"] = command == "LOCK" ? "DoorsLocked" : "DoorsUnlocked",
+                ["CarId"] = car["Id"].DeepClone(), ["UserId"] = store.Owner(Int(car["Id"]))?["Id"]?.DeepClone(),
+                ["Address"] = car["CurrentLocation"]?.DeepClone(), ["Type"] = command == "LOCK" ? "DoorsLocked" : "DoorsUnlocked",
                 ["TimeStamp"] = Now, ["TimeStampWithTimeZone"] = Now,
                 ["Latitude"] = car["CurrentLatitude"]?.DeepClone(), ["Longitude"] = car["CurrentLongitude"]?.DeepClone()
             });
