@@ -111,7 +111,8 @@ namespace Android.App
 		public virtual void Finish ()
 		{
 			IsFinishing = true;
-			AndroidSystem.Finish (this);
+			// Whatever thread asks, the lifecycle runs on the main thread, as Android runs it.
+			Android.OS.Looper.MainContext.Instance.Send (_ => AndroidSystem.Finish (this), null);
 		}
 	}
 }

@@ -46,16 +46,19 @@ namespace AndroidX.RecyclerView.Widget
 			Rebind ();
 		}
 
+		/// <summary>Makes the rows again; one pass at a time, as layout passes on the main thread are.</summary>
 		internal void Rebind ()
 		{
-			RemoveAllViews ();
-			if (adapter == null)
-				return;
-			for (int i = 0; i < adapter.ItemCount; i++) {
-				var holder = adapter.OnCreateViewHolder (this, adapter.GetItemViewType (i));
-				holder.AdapterPosition = i;
-				adapter.OnBindViewHolder (holder, i);
-				AddView (holder.ItemView);
+			lock (this) {
+				RemoveAllViews ();
+				if (adapter == null)
+					return;
+				for (int i = 0; i < adapter.ItemCount; i++) {
+					var holder = adapter.OnCreateViewHolder (this, adapter.GetItemViewType (i));
+					holder.AdapterPosition = i;
+					adapter.OnBindViewHolder (holder, i);
+					AddView (holder.ItemView);
+				}
 			}
 		}
 
