@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using System.Linq;
-using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using Xunit;
@@ -33,8 +32,7 @@ public class KeyAndCarApiTests
     [Fact]
     public async Task A_car_without_a_key_leads_to_the_key_list_whose_refresh_reads_the_keys_again_from_the_lock()
     {
-        var invitation = Convert.ToBase64String(Encoding.UTF8.GetBytes("{\"id\":\"5d3e7a41-2b6c-4f08-9e1d-7c4a2f9b8e63\",\"type\":1,\"sender\":\"Maria\",\"car_name\":\"The van\"}"));
-        var output = await Start.Run("start StartupActivity ralvador://open?invitation_information=" + invitation, "tap Login", "wait 6000",
+        var output = await Start.Run(StartupTests.InvitationLink, "tap Login", "wait 6000",
             "tap Maria's van", "wait 2000", "tap Details", "wait 1000", "tap More info", "wait 1500", "tap Refresh keys", "wait 5500", "start LoggerActivity");
 
         var keys = output.After("wait 1500");
