@@ -30,11 +30,13 @@ public class KeyAndCarApiTests
     }
 
     [Fact]
-    public async Task A_car_without_a_key_leads_to_the_key_list_whose_refresh_reads_the_keys_again_from_the_lock()
+    public async Task The_shared_cars_details_call_its_owner_and_lead_without_a_key_to_the_key_list_whose_refresh_reads_the_keys_again_from_the_lock()
     {
         var output = await Start.Run(StartupTests.InvitationLink, "tap Login", "wait 6000",
-            "tap Maria's van", "wait 2000", "tap Details", "wait 1000", "tap More info", "wait 1500", "tap Refresh keys", "wait 5500", "start LoggerActivity");
+            "tap Maria's van", "wait 2000", "tap Details", "wait 1000", "tap Contact owner", "answer Call",
+            "tap More info", "wait 1500", "tap Refresh keys", "wait 5500", "start LoggerActivity");
 
+        Assert.Contains("opened: call: +49 170 2222222", output.After("answer Call"));
         var keys = output.After("wait 1500");
         Assert.Matches("\"Family car\"\\s+TextView #GeneralListRowText2 \"Valid for 6 days 23 hours\"", keys);
         Assert.Matches("\"Maria's van\"\\s+TextView #GeneralListRowText2 \"Expired\"", keys);
