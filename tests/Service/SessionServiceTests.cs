@@ -29,6 +29,8 @@ public class SessionServiceTests
         Assert.True(app.Session.UserIsLoggedIn);
         Assert.Equal(new[] { 11, 12 }, app.Session.Session.Cars.Select(x => x.Id).OrderBy(x => x));
         Assert.Equal(11, app.Session.CarInfo.CarModel.Id);
+        // No car was used before: the selected car's last event is fetched.
+        Assert.Single(app.Backend.Sent("GET cars/11/events/last"));
         Assert.Equal(1, app.KeyBox.Logins);
 
         await app.Session.LogoutAsync();

@@ -1027,14 +1027,13 @@ namespace MIDAVO.Digital.Mobile.Core.Service.Session
 
                     var carId = SelectCar(_userSettings.LastUsedCardId, session);
 
-                    // When SelectCar chose a different car, this block fetches the last event
-                    // again using lastUsedCarId, not the id that was selected.
+                    // When SelectCar chose a different car, the last event of the selected car is fetched.
                     if (lastUsedCarId != carId)
                     {
-                        carEvent = _database.GetCarEvent(lastUsedCarId);
+                        carEvent = _database.GetCarEvent(carId);
                         if (null == carEvent)
                         {
-                            var carEventResult = await _carService.GetLastEvent(lastUsedCarId);
+                            var carEventResult = await _carService.GetLastEvent(carId);
                             carEvent = carEventResult.Model;
                         }
                         session.UpdateCarEvent(carEvent);
