@@ -44,7 +44,7 @@ public class BackgroundJobsTests
         var output = await Start.Run(StartupTests.InvitationLink,
             "tap Login", "wait 6000", "background", "alarm", "tap Digital keys", "wait 1000");
 
-        Assert.Contains("notification 0: Digital keys: Your digital keys have been updated.", output.After("alarm"));
+        Assert.Contains("notification 0: Digital keys: A digital key has expired or is missing. Please refresh your keys.", output.After("alarm"));
         var keys = output.After("wait 1000");
         Assert.Contains("== DigitalKeyActivity ==", keys);
         Assert.Contains("\"Maria's van\"\n      TextView #GeneralListRowText2 \"Expired\"", keys);

@@ -74,10 +74,13 @@ public class DashboardJobsTests
     }
 
     [Fact]
-    public async Task Editing_the_car_saves_its_new_name_and_plate_and_the_details_show_them()
+    public async Task Editing_the_car_asks_for_a_name_then_saves_its_new_name_and_plate_and_the_details_show_them()
     {
-        var screen = (await OnCar("Family car", "tap Details", "wait 1000", "menu Edit", "wait 1500", "type edit_car_name Holiday car",
-            "type edit_car_license_plate M-RA 777", "tap Save changes", "wait 2500", "screen")).After("screen");
+        var output = await OnCar("Family car", "tap Details", "wait 1000", "menu Edit", "wait 1500", "type edit_car_name", "tap Save changes",
+            "wait 1000", "type edit_car_name Holiday car", "type edit_car_license_plate M-RA 777", "tap Save changes", "wait 2500", "screen");
+        var empty = output[output.IndexOf("> tap Save changes")..output.IndexOf("> type edit_car_name Holiday car")];
+        Assert.Contains("toast: Please enter a vehicle name.\n> wait 1000\n== EditCarActivity ==", empty);
+        var screen = output.After("screen");
 
         Assert.Contains("-- Forms page DashboardPage \"Holiday car\" --", screen);
         Assert.Matches("\"License plate\"\\s+Label #_text2 \"M-RA 777\"", screen);
