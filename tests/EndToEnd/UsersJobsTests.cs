@@ -20,7 +20,7 @@ public class UsersJobsTests
         Assert.Matches("#_text1 \"Jonas Huber\"\\s+Switch #_switch \\[off\\]", output.After("screen"));
         var deleted = output.After("wait 1500");
         Assert.DoesNotContain("Jonas Huber", deleted);
-        Assert.Contains("Label \"Users who may use this vehicle.\"", deleted);
+        Assert.Contains("Label \"Nobody else uses this vehicle yet. Invite someone to share it.\"", deleted);
     }
 
     [Fact]
@@ -32,14 +32,17 @@ public class UsersJobsTests
     }
 
     [Fact]
-    public async Task A_logbook_entry_shows_its_event_address_and_a_pin_where_it_happened()
+    public async Task A_logbook_entry_shows_its_event_address_and_a_pin_where_it_happened_and_gives_directions_to_the_car()
     {
-        var screen = (await OnUsers("tap Logbook", "wait 1500", "tap Marienplatz 1, 80331 München", "wait 1500", "screen")).After("screen");
+        var output = await OnUsers("tap Logbook", "wait 1500", "tap Marienplatz 1, 80331 München", "wait 1500", "screen", "back",
+            "tap Leopoldstraße 12, 80802 München", "wait 1500", "tap fab2_directions_to_car");
+        var screen = output.After("screen");
 
         Assert.Contains("== CarEventLogInfoActivity", screen);
         Assert.Contains("Toolbar #my_toolbar \"Jonas Huber\"", screen);
         Assert.Contains("\"Opened by Jonas on Sunday, 02 March 2025", screen);
         Assert.Contains("TextView #tvAddress \"Marienplatz 1\n80331 München\"", screen);
         Assert.Contains("MapView #map [pin 48.1374,11.5755]", screen);
+        Assert.Contains("opened: android.intent.action.VIEW google.navigation:q=48.1593,11.5853&mode=w", output.After("tap fab2_directions_to_car"));
     }
 }

@@ -286,10 +286,12 @@ namespace Android.Content.PM
 		public string PackageName { get; set; }
 	}
 
-	/// <summary>What is installed on the device: the app itself only.</summary>
+	/// <summary>What is installed on the device: the app itself and the phone's maps app.</summary>
 	[Register ("android/content/pm/PackageManager", DoNotGenerateAcw = true)]
 	public class PackageManager : Java.Lang.Object
 	{
+		private const string MapsApp = "com.google.android.apps.maps";
+
 		[Register ("android/content/pm/PackageManager$NameNotFoundException", DoNotGenerateAcw = true)]
 		public class NameNotFoundException : Java.Lang.Exception
 		{
@@ -298,7 +300,7 @@ namespace Android.Content.PM
 
 		public ApplicationInfo GetApplicationInfo (string packageName, PackageInfoFlags flags)
 		{
-			if (packageName != Android.App.Application.Context?.PackageName)
+			if (packageName != Android.App.Application.Context?.PackageName && packageName != MapsApp)
 				throw new NameNotFoundException (packageName);
 			return new ApplicationInfo { PackageName = packageName };
 		}
