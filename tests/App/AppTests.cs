@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 using Android.App;
 using Android.Content;
 using Autofac;
+using Java.Interop;
 using MIDAVO.Digital.Mobile.Core.Db;
 using MIDAVO.Digital.Mobile.Core.Enums;
 using MIDAVO.Digital.Mobile.Core.Models;
@@ -79,5 +80,22 @@ public class AppTests
         var posted = ((NotificationManager)host.App.GetSystemService(Context.NotificationService)).Active.Values.Single();
         Assert.Equal("Your key was renewed", posted.Text);
         Assert.Equal(typeof(StartupActivity), posted.ContentIntent.Intent.Component);
+    }
+
+    private class Received : Java.Lang.Object, Com.Ralvador.Tapkeywrapperlib.IFunc
+    {
+        public Java.Lang.Object Value;
+        public Java.Lang.Object Invoke(Java.Lang.Object p0) => Value = p0;
+    }
+
+    [Fact]
+    public async Task The_lock_SDK_binding_ships_with_the_app_and_its_Java_objects_arrive_as_its_binding_types()
+    {
+        await using var host = await AppHost.Start();
+        var received = new Received();
+
+        JavaSide.Call(received, "invoke.(Ljava/lang/Object;)Ljava/lang/Object;", new JavaObject("com/obrevan/mobile/manager/KeyManager$KeyChangedEvent"));
+
+        Assert.Equal("Com.Obrevan.Mobile.Manager.KeyManagerKeyChangedEvent, Obrevan.MobileLib.Binding", received.Value.GetType().FullName + ", " + received.Value.GetType().Assembly.GetName().Name);
     }
 }
