@@ -88,7 +88,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.ViewModel.Car
 
             // Cars with a car API fetch telemetry by car id, others by the unique id of their
             // first dongle assignment; without a dongle nothing is fetched.
-            if (Car.HasCarApi)
+            if (Car?.HasCarApi == true)
             {
                 // Fire and forget: failures in the fetch are not observed, and MsgUpdate is raised
                 // from a background thread.
@@ -114,13 +114,13 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.ViewModel.Car
                 }
             }
 
-            // The text defaults to the missing-key message and switches only when exactly one
-            // stored key matches the box and is still valid now.
+            // The text defaults to the missing-key message and switches only when a stored key
+            // matches the box and is still valid now.
             _keyBoxService.QueryLocalKeys(keys =>
             {
                 KeyInfoDisplay = $"{Strings.key_info_content_missing} {Strings.key_info_link}";
-                // SingleOrDefault throws if more than one stored key has the same box id.
-                var selectedKey = keys?.SingleOrDefault(x => x.BoxId == Car?.BoxId());
+                // Of several stored keys with the same box id, the one valid longest counts.
+                var selectedKey = keys?.Where(x => x.BoxId == Car?.BoxId()).OrderByDescending(x => x.ValidBefore).FirstOrDefault();
                 if (selectedKey?.ValidBefore != null && DateTime.Now < selectedKey?.ValidBefore)
                 {
                     KeyInfoDisplay = Strings.key_info_content_ok;
