@@ -35,9 +35,9 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.ViewModel.Car
         public string LicensePlate => Car?.LicensePlate ?? string.Empty;
 
         /// <summary>
-        /// Unlike the other properties this dereferences Car without a null check.
+        /// Like the other properties this falls back to an empty value when Car is missing.
         /// </summary>
-        public string ImageUrl => Car.SmallImageUrl ?? string.Empty;
+        public string ImageUrl => Car?.SmallImageUrl ?? string.Empty;
 
         public DateTimeOffset? AssignmentBegin => Car?.AssignmentBegin;
 
