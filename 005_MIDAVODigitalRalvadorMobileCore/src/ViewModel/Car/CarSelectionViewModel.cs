@@ -84,7 +84,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.ViewModel.Car
                 var recentCars = _userSettings.LastUsedCardIds.OrderByDescending(x => x.Timestamp).Take(3);
                 foreach (var carHistoryModel in recentCars)
                 {
-                    var car = Cars.FirstOrDefault(x => x.Id == carHistoryModel.CarId);
+                    var car = Cars?.FirstOrDefault(x => x.Id == carHistoryModel.CarId);
                     if (car != null)
                     {
                         result.Add(car);
