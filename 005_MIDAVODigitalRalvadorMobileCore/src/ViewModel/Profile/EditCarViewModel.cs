@@ -197,6 +197,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.ViewModel.Profile
             }
             catch (System.Exception)
             {
+                Toast("Failed to update car information", true);
             }
             finally
             {
