@@ -48,7 +48,12 @@ public class PagesTests
 {
     private static Label Label(Element page, string text) => UiApp.All<Label>(page).Single(l => l.Text == text && text != null);
     private static Button Button(Element page, string text) => UiApp.All<Button>(page).Single(b => b.Text == text && text != null);
-    private static View Row(ItemsView list, object item) => (View)list.ItemTemplate.SelectDataTemplate(item, list).CreateContent();
+    private static View Row(ItemsView list, object item)
+    {
+        var row = (View)list.ItemTemplate.SelectDataTemplate(item, list).CreateContent();
+        row.BindingContext = item;
+        return row;
+    }
 
     [Fact]
     public void The_container_resolves_every_page_view_and_view_model()

@@ -25,9 +25,16 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.UI.Controls
 
 		public class TemplateSelector : DataTemplateSelector
 		{
+			private readonly DataTemplate _template = new DataTemplate(() =>
+			{
+				var view = new ContentView();
+				view.BindingContextChanged += (s, e) => view.Content = Template.Create(view.BindingContext as ListItemText2);
+				return view;
+			});
+
 			protected override DataTemplate OnSelectTemplate(object item, BindableObject container)
 			{
-				return new Template(item as ListItemText2);
+				return _template;
 			}
 		}
 
