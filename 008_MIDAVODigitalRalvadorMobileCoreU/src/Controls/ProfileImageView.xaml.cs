@@ -40,9 +40,9 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.UI.Controls
             _editIcon.ReplaceStringMap.Add("#000000", "#3bd8bf");
         }
 
-        public Command Command
+        public ICommand Command
         {
-            get => (Command)GetValue(CommandProperty);
+            get => (ICommand)GetValue(CommandProperty);
             set => SetValue(CommandProperty, value);
         }
 
