@@ -15,7 +15,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.UI.Converters
                 // text, lands in the catch and the bound value passes through unchanged. For
                 // example, 12 with parameter "0.5" gives 6.0.
                 var first = System.Convert.ToDouble(value);
-                var second = System.Convert.ToDouble(parameter);
+                var second = System.Convert.ToDouble(parameter, CultureInfo.InvariantCulture);
                 result = first * second;
             }
             catch (Exception)
