@@ -22,6 +22,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.UI.Views.Dashboard.Location
         private IDisposable _locationSubscription;
         private IDisposable _mapCoverSubscription;
         private bool _mapRendered;
+        private bool _revealCancelled;
 
         public LocationView()
         {
@@ -37,11 +38,16 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.UI.Views.Dashboard.Location
                 await vm.OnViewAppearingAsync();
             }
 
-            // Before the first render this does nothing, because the fade's completion subscribes
-            // instead.
+            // Before the first render this does not subscribe, because the fade's completion subscribes
+            // instead; a reveal cancelled by disappearing is started again here.
             if (_mapRendered)
             {
                 Subscribe();
+            }
+            else if (_revealCancelled)
+            {
+                _revealCancelled = false;
+                OnMapRendered(_map, EventArgs.Empty);
             }
         }
 
@@ -55,6 +61,10 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.UI.Views.Dashboard.Location
                 await vm.OnViewDisappearingAsync();
             }
 
+            if (_mapCoverSubscription != null && !_mapRendered)
+            {
+                _revealCancelled = true;
+            }
             _mapCoverSubscription?.Dispose();
             _mapCoverSubscription = null;
         }
