@@ -55,6 +55,8 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.UI.Views.Dashboard.Vehicle
                             }
                         });
 
+                Update(viewModel.CarStatus);
+
             }
         }
 
