@@ -241,6 +241,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.ViewModel.Dashboard.Vehicle
             }
             catch (Exception)
             {
+                _dialogs.Toast(Strings.MsgGenericError);
             }
         }
 
@@ -283,6 +284,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.ViewModel.Dashboard.Vehicle
             }
             catch (Exception)
             {
+                _dialogs.Toast(Strings.MsgGenericError);
             }
         }
 
