@@ -68,26 +68,35 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.ViewModel.Logbook
 			if (!_updateInProgress)
 			{
 				_updateInProgress = true;
-				// Runs without being awaited. An exception here leaves _updateInProgress true, and
-				// that blocks every later load.
+				// Runs without being awaited. A failed load is dropped and _updateInProgress is
+				// reset, so a later call can load again.
 				_ = Task.Run(async () =>
 				{
-					var carId = _sessionService.Session.CurrentCarId;
-					var userId = _sessionService.Session.User.Id;
-					var pageIndex = Items.Count / PageSize;
-					var res = await _carService.GetEvents(userId, carId, pageIndex, PageSize);
-					var newItems = res.Model;
-					if (newItems != null)
+					try
 					{
-						// Check update is still needed
-						if (Items.Count < (pageIndex * PageSize) + newItems.Count)
+						var carId = _sessionService.Session.CurrentCarId;
+						var userId = _sessionService.Session.User.Id;
+						var pageIndex = Items.Count / PageSize;
+						var res = await _carService.GetEvents(userId, carId, pageIndex, PageSize);
+						var newItems = res.Model;
+						if (newItems != null)
 						{
-							Items.AddRange(res.Model);
-							Notifier.OnNext(MsgUpdateList);
+							// Check update is still needed
+							if (Items.Count < (pageIndex * PageSize) + newItems.Count)
+							{
+								Items.AddRange(res.Model);
+								Notifier.OnNext(MsgUpdateList);
+							}
 						}
 					}
-					
-					_updateInProgress = false;
+					catch
+					{
+						// A failed load is dropped; a later call can load again.
+					}
+					finally
+					{
+						_updateInProgress = false;
+					}
 				});
 			}
 		}
