@@ -194,10 +194,16 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.ViewModel.Main.Information
         {
             if (null != uri)
             {
-                // If OpenAsync throws, HideLoading is skipped and the indicator stays visible.
+                // HideLoading runs even if OpenAsync throws, so the indicator never stays visible.
                 _dialogs.ShowLoading(string.Empty);
-                await _urlService.OpenAsync(uri.AbsoluteUri);
-                _dialogs.HideLoading();
+                try
+                {
+                    await _urlService.OpenAsync(uri.AbsoluteUri);
+                }
+                finally
+                {
+                    _dialogs.HideLoading();
+                }
             }
         }
 
