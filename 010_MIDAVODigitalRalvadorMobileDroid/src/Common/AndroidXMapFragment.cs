@@ -71,9 +71,9 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Common
                 _callback = callback;
         }
 
-        public override void OnDestroy()
+        public override void OnDestroyView()
         {
-            base.OnDestroy();
+            base.OnDestroyView();
             try
             {
                 // Exceptions from MapView teardown are swallowed.
@@ -82,6 +82,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Common
             catch (Exception)
             {
             }
+            _mapView = null;
         }
 
         public override void OnLowMemory()
