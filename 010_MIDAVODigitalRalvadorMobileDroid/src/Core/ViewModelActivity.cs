@@ -526,14 +526,15 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Core
         protected override void OnPostResume()
         {
             base.OnPostResume();
-            // Set only after the first post-resume; ProcessIntent waits on this flag before
-            // committing the fragment.
+            // Set after each post-resume and cleared on pause; ProcessIntent waits on this flag
+            // before committing the fragment.
             _isResumed = true;
         }
 
         protected override async void OnPause()
         {
             base.OnPause();
+            _isResumed = false;
 
             if (this.ViewModel != null)
             {
@@ -573,9 +574,9 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Core
             Task.Run(async () =>
             {
                 var viewModel = ServiceLocator.Current.GetInstance<T>();
-                // Reads the payload from this.Intent, not from the intent parameter, so on
-                // OnNewIntent it is the activity's stored intent that is used.
-                var payload = this.Intent?.Extras?.GetString(ExtraKeyPayload);
+                // Reads the payload from the intent parameter, so on OnNewIntent the newly
+                // delivered intent is used.
+                var payload = intent.Extras?.GetString(ExtraKeyPayload);
                 await viewModel.InitializeAsync(payload);
 
                 var asm = Assembly.GetAssembly(typeof(MIDAVO.Digital.Ralvador.Mobile.Core.UI.App));
@@ -622,7 +623,11 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Core
                         }
                     }
                 }
-            });
+            }).ContinueWith(t =>
+            {
+                System.Diagnostics.Debug.WriteLine(t.Exception);
+                MainThread.BeginInvokeOnMainThread(this.Finish);
+            }, TaskContinuationOptions.OnlyOnFaulted);
         }
     }
 }
