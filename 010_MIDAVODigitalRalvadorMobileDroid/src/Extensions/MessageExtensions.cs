@@ -33,9 +33,9 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Extensions
                 if (resources != null)
                 {
                     int resourceId    = resources.GetIdentifier(name, "string", context.PackageName);
-                    // Null arguments are dropped, so the remaining values move forward into
-                    // earlier placeholders; with args ["a", null, "b"] the format gets "a", "b".
-                    Object[] jarguments = arguments?.Where(it => it != null).Select(it => new String(it)).Cast<Object>().ToArray();
+                    // Null arguments become empty strings, so every value keeps its placeholder
+                    // position; with args ["a", null, "b"] the format gets "a", "", "b".
+                    Object[] jarguments = arguments?.Select(it => new String(it ?? string.Empty)).Cast<Object>().ToArray();
 
                     // Passing an empty array instead of null keeps format arguments out of a
                     // string that has no placeholders.
