@@ -86,9 +86,9 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Location
             resultIntent.PutExtra("tracking", true);
             resultIntent.AddFlags(ActivityFlags.ClearTop);
             resultIntent.AddFlags(ActivityFlags.SingleTop);
-            // Flags of 0 leave out FLAG_IMMUTABLE, which Android 12 or later rejects for apps
-            // targeting that version.
-            var resultPendingIntent = PendingIntent.GetActivity(this, 0, resultIntent, 0);
+            // FLAG_IMMUTABLE is required on Android 12 or later for apps targeting that
+            // version.
+            var resultPendingIntent = PendingIntent.GetActivity(this, 0, resultIntent, PendingIntentFlags.Immutable);
             
             Notification notification = notificationBuilder
                 .SetContentIntent(resultPendingIntent)
@@ -138,6 +138,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Location
                 {
                     // The handler is attached only after listening started successfully, so a
                     // failed start leaves no subscription.
+                    CrossGeolocator.Current.PositionChanged -= OnPositionChanged;
                     CrossGeolocator.Current.PositionChanged += OnPositionChanged;
                 }
             }
