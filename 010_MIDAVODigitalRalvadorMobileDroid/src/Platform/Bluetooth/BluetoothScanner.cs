@@ -90,15 +90,18 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Platform.Bluetooth
         {
             BoxDiscovery boxDiscovery = null;
 
-            if (_subjects.TryGetValue(boxId, out var boxDiscoverySubject))
-                boxDiscoverySubject.TryGetValue(out boxDiscovery);
+            lock (SyncRoot)
+            {
+                if (_subjects.TryGetValue(boxId, out var boxDiscoverySubject))
+                    boxDiscoverySubject.TryGetValue(out boxDiscovery);
+            }
 
             return boxDiscovery;
         }
 
         /// <summary>
-        /// Returns null for a null or empty id. This path does not take SyncRoot, although the scan
-        /// callback adds entries under it.
+        /// Returns null for a null or empty id. This path takes SyncRoot, as the scan callback adds
+        /// entries under it.
         /// </summary>
         public IObservable<BoxDiscovery> GetBoxDiscoveryObservable(string boxId)
         {
@@ -106,18 +109,21 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Platform.Bluetooth
 
             if (!string.IsNullOrEmpty(boxId))
             {
-                // is there already an entry
-                if (_subjects.TryGetValue(boxId, out var subject))
+                lock (SyncRoot)
                 {
-                    result = subject;
-                }
-                else
-                {
-                    // Seeded with default (null), so subscribers get null until the first
-                    // advertisement for this box arrives.
-                    subject = new BehaviorSubject<BoxDiscovery>(default(BoxDiscovery));
-                    _subjects.Add(boxId, subject);
-                    result = subject;
+                    // is there already an entry
+                    if (_subjects.TryGetValue(boxId, out var subject))
+                    {
+                        result = subject;
+                    }
+                    else
+                    {
+                        // Seeded with default (null), so subscribers get null until the first
+                        // advertisement for this box arrives.
+                        subject = new BehaviorSubject<BoxDiscovery>(default(BoxDiscovery));
+                        _subjects.Add(boxId, subject);
+                        result = subject;
+                    }
                 }
             }
 
