@@ -11,7 +11,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Renderers
     /// <summary>
     /// Uses the Forms fast label renderer without changing it, under its own type name.
     /// </summary>
-    public class StandardLabelRenderer : LabelRenderer
+    public class StandardLabelRenderer : Xamarin.Forms.Platform.Android.FastRenderers.LabelRenderer
     {
         public StandardLabelRenderer(Context context) : base(context)
         {
