@@ -164,12 +164,18 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Service.Platform
                     // transfer keys
                     var transferInProgress = true;
 
-                    // The upload runs on the thread pool; if it throws, the flag is never cleared
-                    // and the loop below never ends.
+                    // The upload runs on the thread pool; the flag is cleared whether or not it
+                    // throws, so the loop below always ends.
                     System.Threading.Tasks.Task.Run(async () =>
                     {
-                        await userService.UpdateKeyInfo(user.Id, device.InstallationId, localKeyInfos);
-                        transferInProgress = false;
+                        try
+                        {
+                            await userService.UpdateKeyInfo(user.Id, device.InstallationId, localKeyInfos);
+                        }
+                        finally
+                        {
+                            transferInProgress = false;
+                        }
                     });
 
                     while (transferInProgress)
