@@ -106,9 +106,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Service.Platform
                                         }
                                         else
                                         {
-                                            var uriBuilder = new UriBuilder(testUrl);
-                                            uriBuilder.Path = headers.Location.OriginalString;
-                                            testUrl = uriBuilder.Uri.AbsoluteUri;
+                                            testUrl = new Uri(new Uri(testUrl), headers.Location).AbsoluteUri;
                                         }
                                     }
                                     else
