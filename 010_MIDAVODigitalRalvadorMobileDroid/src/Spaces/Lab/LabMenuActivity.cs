@@ -19,11 +19,14 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Spaces.Lab
             // The title is a fixed English string, not localized.
             SetupToolbar(toolbar, "Lab Features", Resource.Drawable.ic_clear_amber_500_36dp);
 
-            var ft = SupportFragmentManager.BeginTransaction();
-            // Unlike DigitalKeyActivity, the fragment is added on every create, including after
-            // recreation.
-            ft.Add(Resource.Id.frame_container, new LabMenuFragment());
-            ft.Commit();
+            if (savedInstanceState == null)
+            {
+                var ft = SupportFragmentManager.BeginTransaction();
+                // As in DigitalKeyActivity, the fragment is added only on first create, not after
+                // recreation.
+                ft.Add(Resource.Id.frame_container, new LabMenuFragment());
+                ft.Commit();
+            }
         }
     }
 }
