@@ -24,10 +24,13 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Spaces.Logbook
             // returns.
             SetupToolbar(toolbar, ViewModel.Title, Resource.Drawable.ic_clear_amber_500_36dp);
 
-            var ft = SupportFragmentManager.BeginTransaction();
-            // The list itself lives in CarEventLogFragment; this activity only hosts it.
-            ft.Add(Resource.Id.frame_container, new CarEventLogFragment());
-            ft.Commit();
+            if (savedInstanceState == null)
+            {
+                var ft = SupportFragmentManager.BeginTransaction();
+                // The list itself lives in CarEventLogFragment; this activity only hosts it.
+                ft.Add(Resource.Id.frame_container, new CarEventLogFragment());
+                ft.Commit();
+            }
         }
     }
 }
