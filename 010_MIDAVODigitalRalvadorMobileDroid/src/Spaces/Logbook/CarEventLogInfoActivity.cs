@@ -58,9 +58,12 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Spaces.Logbook
             var toolbar = FindViewById<Toolbar>(Resource.Id.my_toolbar);
             SetupToolbar(toolbar, ViewModel.UserName, Resource.Drawable.ic_clear_amber_500_36dp);
 
-            var ft = SupportFragmentManager.BeginTransaction();
-            ft.Add(Resource.Id.frame_container, new CarEventLogInfoFragment());
-            ft.Commit();
+            if (savedInstanceState == null)
+            {
+                var ft = SupportFragmentManager.BeginTransaction();
+                ft.Add(Resource.Id.frame_container, new CarEventLogInfoFragment());
+                ft.Commit();
+            }
         }
 
         public override bool OnPrepareOptionsMenu(IMenu menu)
