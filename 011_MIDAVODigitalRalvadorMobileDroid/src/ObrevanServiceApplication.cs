@@ -628,8 +628,8 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.Core.Tk
                     var binaryFileLength = fwp.Content.GetFirmwareData().Length;
                     var binaryChunkSize = fwp.Content.ChunkSize;
 
-                    // Integer division, so any remainder chunk is not counted here.
-                    var chunkCount = binaryFileLength / binaryChunkSize;
+                    // Rounded up, so any remainder chunk is counted here.
+                    var chunkCount = (binaryFileLength + binaryChunkSize - 1) / binaryChunkSize;
                     var chunkIndex = 0;
 
                     var isCompleted = false;
@@ -650,14 +650,12 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.Core.Tk
                             {
                                 firmwareUpgradeProgress = progress;
 
-                                if (progress != null && percentProgressCallback != null)
+                                if (progress != null)
                                 {
-                                    // chunkIndex is updated only when a progress callback is
-                                    // given, so without one every retry restarts from chunk 0. The
-                                    // same condition also gates the chunk-count check below, so
-                                    // without a callback only an exception ends the wait.
+                                    // chunkIndex and the chunk-count check below are updated
+                                    // whether or not a progress callback is given.
                                     chunkIndex = progress.NumberOfChunksCompleted;
-                                    percentProgressCallback((int)(100.0 * progress.Progress));
+                                    percentProgressCallback?.Invoke((int)(100.0 * progress.Progress));
 
                                     if (progress.NumberOfChunksCompleted == chunkCount)
                                     {
