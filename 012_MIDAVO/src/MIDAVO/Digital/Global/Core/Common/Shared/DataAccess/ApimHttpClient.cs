@@ -65,12 +65,11 @@ namespace MIDAVO.Digital.Global.Core.Common.Shared.DataAccess
                     var response = await client.SendAsync(req);
 
                     var resultContent = await response.Content.ReadAsStringAsync();
-                    // A non-empty body must itself be a serialized HttpClientResult; any other
-                    // JSON shape or plain text throws from the deserializer and is rethrown to the
-                    // caller.
+                    // A non-empty body must itself be a serialized HttpClientResult; plain text or
+                    // broken JSON gives an Error result.
                     if (!string.IsNullOrEmpty(resultContent))
                     {
-                        result = JsonConvert.DeserializeObject<HttpClientResult>(resultContent);
+                        result = Deserialize(resultContent);
                     }
                     else
                     {
@@ -149,7 +148,7 @@ namespace MIDAVO.Digital.Global.Core.Common.Shared.DataAccess
                 var resultContent = await response.Content.ReadAsStringAsync();
                 if (!string.IsNullOrEmpty(resultContent))
                 {
-                    result = JsonConvert.DeserializeObject<HttpClientResult>(resultContent);
+                    result = Deserialize(resultContent);
                 }
                 else
                 {
@@ -226,7 +225,7 @@ namespace MIDAVO.Digital.Global.Core.Common.Shared.DataAccess
                     var resultContent = await response.Content.ReadAsStringAsync();
                     if (!string.IsNullOrEmpty(resultContent))
                     {
-                        result = JsonConvert.DeserializeObject<HttpClientResult>(resultContent);
+                        result = Deserialize(resultContent);
                     }
                     else
                     {
@@ -292,7 +291,7 @@ namespace MIDAVO.Digital.Global.Core.Common.Shared.DataAccess
                     var resultContent = await response.Content.ReadAsStringAsync();
                     if (!string.IsNullOrEmpty(resultContent))
                     {
-                        result = JsonConvert.DeserializeObject<HttpClientResult>(resultContent);
+                        result = Deserialize(resultContent);
                     }
                     else
                     {
@@ -392,6 +391,22 @@ namespace MIDAVO.Digital.Global.Core.Common.Shared.DataAccess
             }
 
             return httpClient;
+        }
+
+        /// <summary>
+        /// A body that is not JSON, such as a gateway's error page, gives an Error result instead
+        /// of an exception.
+        /// </summary>
+        private static HttpClientResult Deserialize(string resultContent)
+        {
+            try
+            {
+                return JsonConvert.DeserializeObject<HttpClientResult>(resultContent);
+            }
+            catch (JsonException jex)
+            {
+                return new HttpClientResult(ResultStatus.Error, "unreadable content in response message. error:= " + jex.Message, String.Empty);
+            }
         }
 
         /// <summary>
