@@ -58,6 +58,9 @@ namespace Ralvador.Tests.Core
             Assert.Equal($"12345.7 {Strings.UnitKilometer}", log.OdometerDisplay);
             Assert.Equal($"42.3 {Strings.UnitPercent}", log.FuelDisplay);
             Assert.Equal($"{log.Timestamp.Date:d} • {log.Timestamp:t} {Strings.hour_short}", log.DateDisplay);
+            var evening = new DateTime(2026, 5, 6, 22, 30, 0);
+            log.TimestampWithTimeZone = new DateTimeOffset(evening, TimeSpan.FromHours(-5));
+            Assert.Equal($"{evening.Date:d} • {evening:t} {Strings.hour_short}", log.DateDisplay);
             log.PartnerName = "Rent Co";
             log.FuelLevelPercent = null;
             Assert.Equal("Rent Co", log.NameDisplay);

@@ -125,9 +125,9 @@ namespace MIDAVO.Digital.Mobile.Core.Models
                 // if its not available we fallback to showing the local utc time
                 if (TimestampWithTimeZone.HasValue)
                 {
-                    // LocalDateTime converts the offset value into the device's time zone, so the
-                    // shown time follows the phone and not the offset the API sent.
-                    var dateTime = TimestampWithTimeZone.Value.LocalDateTime;
+                    // DateTime keeps the clock time at the offset the API sent, so the shown time
+                    // follows the user's time zone and not the phone's.
+                    var dateTime = TimestampWithTimeZone.Value.DateTime;
                     return $"{dateTime.Date:d} • {dateTime:t} {Strings.hour_short}";
                 }
                 
