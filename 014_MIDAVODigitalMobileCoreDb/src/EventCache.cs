@@ -117,8 +117,8 @@ namespace MIDAVO.Digital.Mobile.Core.Db
                     if (connection != null)
                     {
                         connection.CreateTable<Entities.EventEntity>();
-                        // Sorts ascending by Created and takes the first row.
-                        var entity = connection.Table<Entities.EventEntity>().OrderBy(x => x.Created).FirstOrDefault();
+                        // Sorts descending by Created and takes the first row.
+                        var entity = connection.Table<Entities.EventEntity>().OrderByDescending(x => x.Created).FirstOrDefault();
                         result = EventConverter.ToModel(entity);
                     }
                 }

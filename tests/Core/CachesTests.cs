@@ -24,7 +24,8 @@ namespace Ralvador.Tests.Core
                 Payload = new EventPayload { GrantId = "g1" } }));
 
             Assert.Equal(new[] { EventType.DoorsLocked, EventType.DoorsUnlocked }, cache.GetAll().Select(e => e.Type));
-            Assert.Equal("g1", cache.GetLatest().Payload.GrantId);
+            Assert.Equal("g1", cache.GetAll().First().Payload.GrantId);
+            Assert.Equal(EventType.DoorsUnlocked, cache.GetLatest().Type);
 
             Assert.False(cache.Delete(new CarEventModel { CarId = 2, Created = t0 }));
             Assert.True(cache.Delete(new CarEventModel { CarId = 1, Created = t0.AddMilliseconds(300) }));
