@@ -86,9 +86,9 @@ namespace MIDAVO.Digital.Mobile.Core.Db
                 using (var cn = _connectionProvider.GetLocationCacheConnection())
                 {
                     cn.CreateTable<LocationEntity>();
-                    // Delete without a filter removes every row. A count of zero on an empty table
+                    // DeleteAll removes every row. A count of zero on an empty table
                     // still counts as success.
-                    var deleted = cn.Table<LocationEntity>().Delete();
+                    var deleted = cn.DeleteAll<LocationEntity>();
                     if (0 <= deleted)
                     {
                         success = true;
