@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Threading.Tasks;
 using MIDAVO.Digital.Mobile.Core.Enums;
@@ -14,7 +15,9 @@ public class CarServiceTests
     {
         using var app = new TestApp();
         var carApiOnly = new CarModel { Id = 13, ProductAssignments = new() { new Product { Type = new ProductType { Id = ProductTypes.CarApi } } } };
-        app.Backend.Reply("GET users/7/cars", new[] { TestApp.Car(11), carApiOnly });
+        var ended = TestApp.Car(14);
+        ended.AssignmentEnd = DateTimeOffset.UtcNow.AddDays(-1);
+        app.Backend.Reply("GET users/7/cars", new[] { TestApp.Car(11), carApiOnly, ended });
         app.Backend.Reply("GET users/7/cars/future", new[] { TestApp.Car(12) });
 
         var remote = await app.CarService.GetCars(TestApp.ObjectId, 7);

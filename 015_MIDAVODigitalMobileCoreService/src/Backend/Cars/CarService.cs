@@ -155,9 +155,9 @@ namespace MIDAVO.Digital.Mobile.Core.Service.Backend.Cars
                         // other remote cars are dropped before saving.
                         remoteCarList = remoteCarList.Where(x => x.ProductAssignments != null && x.ProductAssignments.Any(assignment => assignment != null && (assignment.Type.Id == ProductTypes.Hardware || assignment.Type.Id == ProductTypes.Demo))).ToList();
                         _database?.CreateOrUpdateCars(remoteCarList);
-                        // Reloaded from the database without the expiry filter. After a remote
-                        // refresh, expired cars still in the cache are returned as well.
-                        cars = _database?.GetCars();
+                        // Reloaded from the database with the same expiry filter as the cached
+                        // path, so expired cars still in the cache are not returned.
+                        cars = _database?.GetCars()?.Where(x => x == null || !x.AssignmentEnd.HasValue || now < x.AssignmentEnd.Value).ToList();
                         serviceResult = new ServiceResult<List<CarModel>>(cars)
                         {
                             Source = DataSources.Server
