@@ -177,13 +177,15 @@ namespace MIDAVO.Digital.Mobile.Core.Service.Backend.Sync
             bool? saved = null;
             try
             {
-                // The save result and any exception are discarded. An event that fails to cache is
-                // silently lost.
+                // A failed save or an exception is tracked, so an event that fails to cache is
+                // reported.
                 saved = _eventCache?.CreateOrUpdate(carEventModel);
+                if (saved == false)
+                    _analyticsService.TrackError(new InvalidOperationException("Car event could not be cached."));
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // ignored
+                _analyticsService.TrackError(ex);
             }
         }
 
@@ -212,9 +214,11 @@ namespace MIDAVO.Digital.Mobile.Core.Service.Backend.Sync
         /// </summary>
         private void ThreadLoop()
         {
+            // The handle of this thread. A later Start replaces _are, which ends this loop.
+            var are = _are;
             try
             {
-				while (_run)
+				while (_run && are == _are)
 				{
                     try
                     {
@@ -257,7 +261,7 @@ namespace MIDAVO.Digital.Mobile.Core.Service.Backend.Sync
 						// The wait returns early when Stop or StopDelayed sets the handle.
 						// Otherwise it waits 1 second while events are flowing and 10 seconds when
 						// the queue is empty or sending failed.
-						_are.WaitOne(_sendLoopFrequency);
+						are.WaitOne(_sendLoopFrequency);
 					}
 				}
             }
