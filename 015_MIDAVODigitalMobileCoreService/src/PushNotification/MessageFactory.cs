@@ -29,10 +29,18 @@ namespace MIDAVO.Digital.Mobile.Core.Service.PushNotification
                 {
                     if (val is string arraySerialized)
                     {
-                        // Brackets and quotes are removed, then the text is split on commas:
-                        // "[\"a\",\"b\"]" gives {"a","b"}. An argument that contains a comma is
-                        // split into two, and "[]" gives one empty string.
-                        var array = arraySerialized.Replace("[", "").Replace("]", "").Replace("\"", "").Split(',');
+                        // The text is read as a JSON array: "[\"a\",\"b\"]" gives {"a","b"} and
+                        // "[]" gives an empty array. Text that is not valid JSON has brackets and
+                        // quotes removed and is split on commas.
+                        string[] array;
+                        try
+                        {
+                            array = JsonConvert.DeserializeObject<string[]>(arraySerialized) ?? Array.Empty<string>();
+                        }
+                        catch (JsonException)
+                        {
+                            array = arraySerialized.Replace("[", "").Replace("]", "").Replace("\"", "").Split(',');
+                        }
                         fixParameters[parameter] = array;
                     }
                 }
