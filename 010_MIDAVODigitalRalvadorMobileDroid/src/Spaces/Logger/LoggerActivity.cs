@@ -27,12 +27,15 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Spaces.Logger
             // This toolbar title is fixed text and is not localized.
             SetupToolbar(toolbar, "Lab Features", Resource.Drawable.ic_clear_amber_500_36dp);
 
-            // Add fragment to container
-            AndroidX.Fragment.App.FragmentTransaction transaction = SupportFragmentManager.BeginTransaction();
-            // The fragment goes into the container view of activity_logger and shares this
-            // activity's LoggerViewModel type.
-            transaction.Add(Resource.Id.container, new LoggerFragment());
-            transaction.Commit();
+            // Add fragment to container, only on first create; after recreation it is restored
+            if (savedInstanceState == null)
+            {
+                AndroidX.Fragment.App.FragmentTransaction transaction = SupportFragmentManager.BeginTransaction();
+                // The fragment goes into the container view of activity_logger and shares this
+                // activity's LoggerViewModel type.
+                transaction.Add(Resource.Id.container, new LoggerFragment());
+                transaction.Commit();
+            }
         }
     }
 }
