@@ -194,9 +194,9 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.ViewModel.Car
             {
                 foreach (var item in cars)
                 {
-                    // SingleOrDefault throws when two keys share a BoxId. A car with a null BoxId
-                    // can match a key whose BoxId is also null.
-                    var keyInfo = keys.SingleOrDefault(x => x.BoxId == item?.BoxId);
+                    // Of several keys with the same BoxId, the one valid longest counts. A car
+                    // with a null BoxId can match a key whose BoxId is also null.
+                    var keyInfo = keys.Where(x => x.BoxId == item?.BoxId).OrderByDescending(x => x.ValidBefore).FirstOrDefault();
                     var validBefore = keyInfo?.ValidBefore;
 
                     // A key counts only while the local time is strictly before ValidBefore; a

@@ -187,8 +187,8 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.ViewModel.Error
                     Status = defaultKeyStatus
                 };
 
-                // SingleOrDefault throws if two keys share the same box id.
-                var key = registeredKeys.SingleOrDefault(x => x.BoxId == car.BoxId());
+                // Of several keys with the same box id, the one valid longest counts.
+                var key = registeredKeys.Where(x => x.BoxId == car.BoxId()).OrderByDescending(x => x.ValidBefore).FirstOrDefault();
                 if (key?.ValidBefore is { } validBefore)
                 {
                     // A key at or past its end time keeps the expired text and the default status.

@@ -130,9 +130,9 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.ViewModel.Dashboard.Vehicle
                 {
                     _digitalKeySubscription = localKeysObservable.Subscribe(keys =>
                     {
-                        // Expects at most one local key per box; SingleOrDefault throws if two
-                        // keys share the box id.
-                        var localKeyInfo = keys?.SingleOrDefault(x => x.BoxId == car.BoxIdProp);
+                        // Of several local keys with the same box id, the one valid longest
+                        // counts.
+                        var localKeyInfo = keys?.Where(x => x.BoxId == car.BoxIdProp).OrderByDescending(x => x.ValidBefore).FirstOrDefault();
 
                         // A key counts only if it has an expiry still in the future, compared
                         // against local time. A missing expiry makes the key unavailable (false);
