@@ -126,11 +126,11 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App {
             BluetoothScanner = Container.Resolve<IBluetoothScanner>();
 
             // Requirements for obrevan
-            var cfgsrv = Container.Resolve<IConfigurationService>();
-            var tpprovider = Container.Resolve<IObrevanAccessTokenProvider>();
-            var baseurl = cfgsrv.ObrevanServiceBaseUrl;
-            MIDAVO.Digital.Mobile.Core.Service.Auth.ObrevanTokenExchangeManager.TokenUrl = cfgsrv.ObrevanTokenUrl;
-            this.Initialize(this, cfgsrv, tpprovider, baseurl);
+            var configurationService = Container.Resolve<IConfigurationService>();
+            var accessTokenProvider = Container.Resolve<IObrevanAccessTokenProvider>();
+            var baseurl = configurationService.ObrevanServiceBaseUrl;
+            MIDAVO.Digital.Mobile.Core.Service.Auth.ObrevanTokenExchangeManager.TokenUrl = configurationService.ObrevanTokenUrl;
+            this.Initialize(this, configurationService, accessTokenProvider, baseurl);
         }
 
         public override void OnTrimMemory(TrimMemory level) {

@@ -63,7 +63,7 @@ namespace MIDAVO.Digital.Mobile.Core.Service.Session
 
         private readonly IAnalyticsService _analyticsService;
         private readonly IAppSettings _appSettings;
-        private readonly IDataSyncService _carEventDispatcher;
+        private readonly IDataSyncService _dataSyncService;
         private readonly ICarService _carService;
         private readonly IDatabase _database;
         private readonly IDevice _device;
@@ -85,7 +85,7 @@ namespace MIDAVO.Digital.Mobile.Core.Service.Session
         private IDisposable _messageSubscription;
 
         public SessionService(IOAuthService oAuthService, IUserService userService, IKeyBoxService keyBoxService, ICarService carService, IInvitedUserService invitedUserService,
-            IDatabase database, IDynamicConfigService dynamicConfigService, IDataSyncService carEventDispatcher, ILocationService locationService, IPushNotificationService pushNotificationService,
+            IDatabase database, IDynamicConfigService dynamicConfigService, IDataSyncService dataSyncService, ILocationService locationService, IPushNotificationService pushNotificationService,
             IUserSettings userSettings, IAppSettings appSettings, IAnalyticsService analyticsService, IDevice device, ILogger logger)
         {
             _oAuthService = oAuthService;
@@ -95,7 +95,7 @@ namespace MIDAVO.Digital.Mobile.Core.Service.Session
             _invitedUserService = invitedUserService;
             _database = database;
             _dynamicConfigService = dynamicConfigService;
-            _carEventDispatcher = carEventDispatcher;
+            _dataSyncService = dataSyncService;
             _locationService = locationService;
             _pushNotificationService = pushNotificationService;
             _userSettings = userSettings;
@@ -368,7 +368,7 @@ namespace MIDAVO.Digital.Mobile.Core.Service.Session
 
                     // Enqueued after the local writes, so the event is already stored before it is
                     // handed on for sync.
-                    _carEventDispatcher.Enqueue(carEvent);
+                    _dataSyncService.Enqueue(carEvent);
 
                     var carInfo = new CarInfo
                     {
@@ -619,7 +619,7 @@ namespace MIDAVO.Digital.Mobile.Core.Service.Session
                 {
                     // parallel calls to improve UI responsiveness
 
-                    var t1 = CreateSessionAsync(user);
+                    var createSessionTask = CreateSessionAsync(user);
                     // Push registration and config fetching run unawaited. Their failures are not
                     // observed here and do not fail the login.
                     _ = Task.Run(async () =>
@@ -635,17 +635,17 @@ namespace MIDAVO.Digital.Mobile.Core.Service.Session
                     // restored user skips it.
                     if (authenticated)
                     {
-                        var t4 = _keyBoxService.LoginAsync();
-                        await Task.WhenAll(t1, t4);
+                        var keyBoxLoginTask = _keyBoxService.LoginAsync();
+                        await Task.WhenAll(createSessionTask, keyBoxLoginTask);
                     }
                     else
                     {
-                        await Task.WhenAll(t1);
+                        await Task.WhenAll(createSessionTask);
                     }
 
                     // Session is set only after CreateSessionAsync completes, so UserIsLoggedIn
                     // stays false until then. This path does not take SyncRoot.
-                    Session = t1.Result;
+                    Session = createSessionTask.Result;
                    
                     // add key box service event handler to update the status of the cars
                     _keyBoxService.OnBoxAvailabilityChanged += KeyBoxServiceOnOnBoxAvailabilityChanged;
@@ -906,17 +906,17 @@ namespace MIDAVO.Digital.Mobile.Core.Service.Session
                         _ = Task.Run(async () =>
                         {
                             var result = await _carService.GetLastEvent(carId);
-                            var ce = result.Model;
-                            if (ce != null)
+                            var lastEvent = result.Model;
+                            if (lastEvent != null)
                             {
-                                session.UpdateCarEvent(ce);
+                                session.UpdateCarEvent(lastEvent);
                                 if (session.CurrentCarId == carId)
                                 {
                                     var carInfoUpdate = new CarInfo
                                     {
                                         CarModel = session.CurrentCar,
-                                        CarEvent = ce,
-                                        CarStatus = EvaluateCarStatus(session.CurrentCar, ce),
+                                        CarEvent = lastEvent,
+                                        CarStatus = EvaluateCarStatus(session.CurrentCar, lastEvent),
                                     };
                                     _carInfoSubject.OnNext(carInfoUpdate);
                                 }

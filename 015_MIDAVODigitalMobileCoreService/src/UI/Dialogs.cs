@@ -11,9 +11,9 @@ namespace MIDAVO.Digital.Mobile.Core.Service.UI
     /// </summary>
     public class Dialogs : IDialogs
     {
-        protected int? AndroidStyleId1 { get; set; }
+        protected int? AlertAndroidStyleId { get; set; }
 
-        protected int? AndroidStyleId2 { get; set; }
+        protected int? ConfirmAndroidStyleId { get; set; }
 
         public void ShowLoading()
         {
@@ -43,18 +43,18 @@ namespace MIDAVO.Digital.Mobile.Core.Service.UI
         {
             return UserDialogs.Instance.ConfirmAsync(new ConfirmConfig
             {
-                Title = title, Message = message, OkText = okText, CancelText = cancelText, AndroidStyleId = AndroidStyleId2
+                Title = title, Message = message, OkText = okText, CancelText = cancelText, AndroidStyleId = ConfirmAndroidStyleId
             });
         }
 
         public Task AlertAsync(string title, string message)
         {
-            return UserDialogs.Instance.AlertAsync(new AlertConfig { Title = title, Message = message, AndroidStyleId = AndroidStyleId1 });
+            return UserDialogs.Instance.AlertAsync(new AlertConfig { Title = title, Message = message, AndroidStyleId = AlertAndroidStyleId });
         }
 
         public void Alert(string message)
         {
-            UserDialogs.Instance.Alert(new AlertConfig { Message = message, AndroidStyleId = AndroidStyleId1 });
+            UserDialogs.Instance.Alert(new AlertConfig { Message = message, AndroidStyleId = AlertAndroidStyleId });
         }
 
         public void Toast(string message)

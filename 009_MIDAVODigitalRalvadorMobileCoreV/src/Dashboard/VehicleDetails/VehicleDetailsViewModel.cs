@@ -174,21 +174,21 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.ViewModel.Dashboard.VehicleDetails
                         CarEventModel carEventModel = _database.GetLocalCarEvent(Car.Id);
                         if (carEventModel != null)
                         {
-                            string cev = carEventModel.Payload?.BoxFeedback;
-                            if (!String.IsNullOrEmpty(cev))
+                            string boxFeedbackText = carEventModel.Payload?.BoxFeedback;
+                            if (!String.IsNullOrEmpty(boxFeedbackText))
                             {
                                 int? bsocValue = null;
                                 MIDAVO.Digital.Global.Core.Common.App.Models.BoxFeedback boxFeedback = new MIDAVO.Digital.Global.Core.Common.App.Models.BoxFeedback();
                                 // The feedback string is first tried in the model's own format;
                                 // only if that fails is it read as hex and parsed as a version 3
                                 // box frame. If both fail, no battery row is added.
-                                if (MIDAVO.Digital.Global.Core.Common.App.Models.BoxFeedback.Create(cev, out boxFeedback))
+                                if (MIDAVO.Digital.Global.Core.Common.App.Models.BoxFeedback.Create(boxFeedbackText, out boxFeedback))
                                 {
                                     bsocValue = boxFeedback.BatteryStateOfCharge;
                                 }
                                 else
                                 {
-                                    var bytes = BoxUtils.HexStringToByteArray(cev);
+                                    var bytes = BoxUtils.HexStringToByteArray(boxFeedbackText);
                                     MIDAVO.Digital.Ralvador.Mobile.Core.Devices.BoxVersion3.BoxFeedback feedback;
                                     if (BoxFeedbackParser.Parse(bytes, out feedback))
                                     {

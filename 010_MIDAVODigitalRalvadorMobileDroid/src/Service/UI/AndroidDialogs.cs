@@ -9,8 +9,8 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Service.UI
     {
         public AndroidDialogs()
         {
-            AndroidStyleId1 = 2131886317;
-            AndroidStyleId2 = 2131886318;
+            AlertAndroidStyleId = 2131886317;
+            ConfirmAndroidStyleId = 2131886318;
         }
     }
 }

@@ -31,8 +31,8 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Spaces.Logbook
         private View _lockClosed;
         private View _lockOpened;
 
-        FloatingActionButton _fab1;
-        FloatingActionButton _fab2;
+        FloatingActionButton _fabCenterOnCar;
+        FloatingActionButton _fabDirectionsToCar;
 
         View _mapFrame;
         View _telemetryFrame;
@@ -92,11 +92,11 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Spaces.Logbook
                     }
                 }
 
-                _fab1 = view.FindViewById<FloatingActionButton>(Resource.Id.fab1_center_on_car);
-                if (_fab1 != null)
+                _fabCenterOnCar = view.FindViewById<FloatingActionButton>(Resource.Id.fab1_center_on_car);
+                if (_fabCenterOnCar != null)
                 {
                     // Center On Car
-                    _fab1.Click += (object sender, System.EventArgs args) =>
+                    _fabCenterOnCar.Click += (object sender, System.EventArgs args) =>
                     {
                         // Does nothing until OnMapReady has set _googleMap or if the car has no
                         // coordinates.
@@ -109,11 +109,11 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Spaces.Logbook
                     };
                 }
 
-                _fab2 = view.FindViewById<FloatingActionButton>(Resource.Id.fab2_directions_to_car);
-                if (_fab2 != null)
+                _fabDirectionsToCar = view.FindViewById<FloatingActionButton>(Resource.Id.fab2_directions_to_car);
+                if (_fabDirectionsToCar != null)
                 {
                     // Directions To Car
-                    _fab2.Click += (object sender, System.EventArgs args) =>
+                    _fabDirectionsToCar.Click += (object sender, System.EventArgs args) =>
                     {
                         if (ViewModel.CarLatitude.HasValue && ViewModel.CarLongitude.HasValue)
                         {
@@ -197,10 +197,10 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Spaces.Logbook
 
             if (ViewModel.CarLatitude.HasValue && ViewModel.CarLongitude.HasValue)
             {
-                // _fab1, _fab2 and _mapFrame are dereferenced without checks, so the layout must
+                // _fabCenterOnCar, _fabDirectionsToCar and _mapFrame are dereferenced without checks, so the layout must
                 // contain them.
-                _fab1.Visibility = ViewStates.Visible;
-                _fab2.Visibility = ViewStates.Visible;
+                _fabCenterOnCar.Visibility = ViewStates.Visible;
+                _fabDirectionsToCar.Visibility = ViewStates.Visible;
 
                 _mapFrame.Visibility = ViewStates.Visible;
                 await UpdateMapAsync(ViewModel.CarLatitude.Value, ViewModel.CarLongitude.Value);
