@@ -82,10 +82,9 @@ namespace MIDAVO.Digital.Mobile.Core.Db
                             var entities = connection.Table<Entities.EventEntity>()
                                 .Where(x => x.CarId == carEventModel.CarId)
                                 .ToList();
-                            // 10,000,000 ticks is one second, since a tick is 100 ns. The
-                            // tolerance absorbs sub-second differences between the model's time
-                            // and the stored one.
-                            var entity = entities.FirstOrDefault(x => Math.Abs(x.Created.Ticks - carEventModel.Created.Ticks) < 10000000);
+                            // The one-second tolerance absorbs sub-second differences between the
+                            // model's time and the stored one.
+                            var entity = entities.FirstOrDefault(x => Math.Abs(x.Created.Ticks - carEventModel.Created.Ticks) < TimeSpan.TicksPerSecond);
                             if (entity != null)
                             {
                                 // Deletes by the entity's Id, which is derived from Created, so

@@ -135,7 +135,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.ViewModel.Dashboard
             bool? result = default;
             // Only indexes 0 to 5, the TabIndex constants, are considered; any other index yields
             // false.
-            if (index >= 0 && index <= 5)
+            if (index >= TabIndexVehicle && index <= TabIndexSettings)
             {
                 // The Users tab needs the Owner role; a car with no role or no selected car counts
                 // as not owner.

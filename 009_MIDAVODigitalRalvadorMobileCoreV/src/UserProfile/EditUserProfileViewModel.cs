@@ -104,13 +104,13 @@ public partial class EditUserProfileViewModel : ViewModel
     /// Maximum input lengths for the entry fields; street number and postal code allow 5
     /// characters, the others 25.
     /// </summary>
-    public int MaxLengthFirstName => 25;
-    public int MaxLengthLastName => 25;
-    public int MaxLengthStreet => 25;
-    public int MaxLengthStreetNumber => 5;
-    public int MaxLengthPostalCode => 5;
-    public int MaxLengthCity => 25;
-    public int MaxLengthPhone => 25;
+    public int MaxLengthFirstName => Constants.MaxLengthFirstName;
+    public int MaxLengthLastName => Constants.MaxLengthLastName;
+    public int MaxLengthStreet => Constants.MaxLengthStreet;
+    public int MaxLengthStreetNumber => Constants.MaxLengthStreetNumber;
+    public int MaxLengthPostalCode => Constants.MaxLengthPostalCode;
+    public int MaxLengthCity => Constants.MaxLengthCity;
+    public int MaxLengthPhone => Constants.MaxLengthPhone;
 
     public bool IsUserLoggedIn => _sessionService.UserIsLoggedIn;
 

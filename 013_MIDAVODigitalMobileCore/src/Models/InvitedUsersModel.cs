@@ -31,11 +31,11 @@ namespace MIDAVO.Digital.Mobile.Core.Models
         public IList<InvitedUser> Users { get; }
 
         /// <summary>
-        /// Uses -1 as the car id for the empty model.
+        /// Uses the invalid car id for the empty model.
         /// </summary>
         public static InvitedUsersModel Empty()
         {
-            return new InvitedUsersModel(-1, new List<InvitedUser>());
+            return new InvitedUsersModel(CarModel.InvalidCarId, new List<InvitedUser>());
         }
     }
 }

@@ -85,7 +85,7 @@ namespace MIDAVO.Digital.Mobile.Core.Db.Converters
                             FirmwareVersion = entity.BoxProductFirmwareVersion,
                         });
                     }
-                    else if (99 == entity.ProductType)
+                    else if ((int)Enums.ProductTypes.CarApi == entity.ProductType)
                     {
                         model.ProductAssignments.Add(new Product
                         {

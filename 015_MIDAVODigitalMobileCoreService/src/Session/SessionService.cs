@@ -224,10 +224,10 @@ namespace MIDAVO.Digital.Mobile.Core.Service.Session
                         {
                             // -1 marks "no user id". In that case, and also when no installation
                             // id is available, the server-side key info is left alone.
-                            var userId = session?.User?.Id ?? -1;
+                            var userId = session?.User?.Id ?? UserModel.InvalidUserId;
                             var installationId = _device?.InstallationId;
 
-                            if (-1 != userId &&
+                            if (UserModel.InvalidUserId != userId &&
                                 !string.IsNullOrEmpty(installationId))
                             {
                                 await _userService.DeleteKeyInfo(userId, installationId);
@@ -272,7 +272,7 @@ namespace MIDAVO.Digital.Mobile.Core.Service.Session
             var user = Session?.User;
             if (session != null &&
                 user != null &&
-                -1 < carId)
+                CarModel.InvalidCarId < carId)
             {
                 await UpdateCarAsync(carId);
 
@@ -574,7 +574,7 @@ namespace MIDAVO.Digital.Mobile.Core.Service.Session
                     var model = serviceResult?.Model;
                     if (model != null)
                     {
-                        var cars = carId == 0 ? new List<CarModel> {model} : _database.GetCars();
+                        var cars = carId == CarModel.DummyCarId ? new List<CarModel> {model} : _database.GetCars();
                         Session.UpdateCars(cars);
                     }
                     else
@@ -873,7 +873,7 @@ namespace MIDAVO.Digital.Mobile.Core.Service.Session
         /// </summary>
         private int SelectCar(int carId, Session session)
         {
-            var updatedCardId = -1;
+            var updatedCardId = CarModel.InvalidCarId;
             if (session != null)
             {
                 updatedCardId = session.UpdateCurrentCarId(carId);

@@ -137,7 +137,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.ViewModel.Car
             base.ViewDisappeared();
 
             // Signals idle state to subscribers when the screen is left.
-            Notifier.OnNext("StateIdle");
+            Notifier.OnNext(StateIdle);
         }
 
         #endregion

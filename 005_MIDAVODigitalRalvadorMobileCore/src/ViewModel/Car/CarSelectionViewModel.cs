@@ -103,7 +103,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.ViewModel.Car
             base.ViewAppeared();
 
             // last command has been executed -> in "idle" state
-            Notifier.OnNext("StateIdle");
+            Notifier.OnNext(StateIdle);
 
             // Reset here so that coming back to the view allows one new poll.
             _pollForNotificationCount = 0;

@@ -44,9 +44,9 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.ViewModel.Profile
 
         public string ContractPeriod { get; private set; } = string.Empty;
 
-        public int MaxLengthCarName => 25;
+        public int MaxLengthCarName => Constants.MaxLengthCarName;
 
-        public int MaxLengthLicensePlate => 25;
+        public int MaxLengthLicensePlate => Constants.MaxLengthLicensePlate;
 
         public string LocalizationCarCaption => Strings.Vehicle;
 
@@ -73,7 +73,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.ViewModel.Profile
                     OnPropertyChanged(nameof(CarImage));
 
                     Notifier.OnNext(MsgUpdateImage);
-                    Notifier.OnNext("StateIdle");
+                    Notifier.OnNext(StateIdle);
                 }
             }
         }

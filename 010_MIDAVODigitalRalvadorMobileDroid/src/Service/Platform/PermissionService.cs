@@ -23,7 +23,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Service.Platform
         {
             PermissionStatus status;
 
-            if ((int)Android.OS.Build.VERSION.SdkInt >= 31)
+            if (Android.OS.Build.VERSION.SdkInt >= BuildVersionCodes.S)
             {
                 status = await Permissions.CheckStatusAsync<BluetoothPermission>();
 
@@ -53,7 +53,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Service.Platform
         {
             PermissionStatus status;
 
-            if ((int)Android.OS.Build.VERSION.SdkInt >= 31)
+            if (Android.OS.Build.VERSION.SdkInt >= BuildVersionCodes.S)
             {
                 status = await Permissions.CheckStatusAsync<BluetoothPermission>();
             }
@@ -71,7 +71,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Service.Platform
 
             // POST_NOTIFICATIONS is a runtime permission only from API 33; older versions treat it
             // as granted.
-            if ((int)Android.OS.Build.VERSION.SdkInt >= 33)
+            if (Android.OS.Build.VERSION.SdkInt >= BuildVersionCodes.Tiramisu)
             {
                 status = await Permissions.CheckStatusAsync<NotificationPermission>();
 

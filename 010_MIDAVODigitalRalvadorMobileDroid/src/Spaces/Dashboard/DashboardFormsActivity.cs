@@ -110,7 +110,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Spaces.Dashboard
             bool handeled = false;
             if (ViewModel != null)
             {
-                if ((ViewModel.SelectedTabIndex == 1) && ViewModel.UserIsOwner)
+                if ((ViewModel.SelectedTabIndex == DashboardViewModel.TabIndexVehicleDetails) && ViewModel.UserIsOwner)
                 {
                     MenuInflater.Inflate(Resource.Menu.activity_dashboard_menu_owner, menu);
                     handeled = true;

@@ -77,9 +77,8 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Spaces.Logbook
                     _adapter.ItemSelected += OnEventSelected;
                     _recyclerView.SetAdapter(_adapter);
 
-                    // 20 should match the page size the view model loads, or the half-page
-                    // threshold drifts.
-                    var pageScrollListener = new ScrollListener(layoutManager, 20);
+                    // The page size the view model loads, so the half-page threshold matches it.
+                    var pageScrollListener = new ScrollListener(layoutManager, LogbookViewModel.PageSize);
                     pageScrollListener.LoadMore += (object sender, EventArgs args) =>
                     {
                         ViewModel?.LoadMore();

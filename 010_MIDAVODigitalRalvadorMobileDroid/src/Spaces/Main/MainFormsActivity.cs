@@ -111,14 +111,14 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Spaces.Main
             {
                 switch (ViewModel.SelectedViewModelIndex)
                 {
-                    case 0:
+                    case MainViewModel.TabIndexVehicles:
                         {
                             // MainViewModel.SelectedViewModelIndex == 0: Vehicle list -> no main menu
                             result = true;
                             break;
                         }
 
-                    case 1:
+                    case MainViewModel.TabIndexUserProfile:
                         {
                             // MainViewModel.SelectedViewModelIndex == 1: Settings
                             MenuInflater.Inflate(Resource.Menu.menu_settings, menu);
@@ -126,7 +126,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Spaces.Main
                             break;
                         }
 
-                    case 2:
+                    case MainViewModel.TabIndexInformation:
                         {
                             // MainViewModel.SelectedViewModelIndex == 2: Information
                             result = true;
@@ -233,13 +233,13 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Spaces.Main
                                                           // unchanged.
                                                           switch (ViewModel.SelectedViewModelIndex)
                                                           {
-                                                              case 0:
+                                                              case MainViewModel.TabIndexVehicles:
                                                                   _tvTitle.Text = ViewModel.LocVehiclesTitle;
                                                                   break;
-                                                              case 1:
+                                                              case MainViewModel.TabIndexUserProfile:
                                                                   _tvTitle.Text = ViewModel.LocUserProfileTitle;
                                                                   break;
-                                                              case 2:
+                                                              case MainViewModel.TabIndexInformation:
                                                                   _tvTitle.Text = ViewModel.LocInformationTitle;
                                                                   break;
                                                           }

@@ -68,7 +68,7 @@ namespace MIDAVO.Digital.Mobile.Core.Service.Backend.Cars
             var serviceResult = new ServiceResult<CarModel>(null);
 
             CarModel car = null;
-            if (carId == 0)
+            if (carId == CarModel.DummyCarId)
             {
                 car = _dummyCar;
             }
