@@ -56,22 +56,18 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Infrastructure
                 }
                 else if (typeof(OnboardingViewModel) == viewModelType)
                 {
-                    var activity = currentActivity;
-
                     intent = new Intent(currentActivity, typeof(OnboardingActivity));
                     intent.SetFlags(ActivityFlags.NoAnimation);
 
                     // Only a MainFormsActivity is closed here, so onboarding opened from any other
                     // screen leaves that screen on the back stack.
-                    if (activity.GetType() == typeof(MainFormsActivity))
+                    if (currentActivity.GetType() == typeof(MainFormsActivity))
                     {
-                        activityToClose = activity;
+                        activityToClose = currentActivity;
                     }
                 }
                 else if (typeof(LoginViewModel) == viewModelType)
                 {
-                    var activity = currentActivity;
-
                     intent = new Intent(currentActivity, typeof(LoginActivity));
                     if (!string.IsNullOrEmpty(payload))
                     {
@@ -81,21 +77,19 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Infrastructure
                     }
                     intent.SetFlags(ActivityFlags.NoAnimation);
 
-                    if (activity.GetType() == typeof(OnboardingActivity))
+                    if (currentActivity.GetType() == typeof(OnboardingActivity))
                     {
-                        activityToClose = activity;
+                        activityToClose = currentActivity;
                     }
                 }
                 else if (typeof(PermissionsViewModel) == viewModelType)
                 {
-                    var activity = currentActivity;
-
                     intent = FormsCommonActivity.CreateIntent(currentActivity, typeof(PermissionsViewModel), payload, title, false);
                     intent.SetFlags(ActivityFlags.NoAnimation);
 
-                    if (activity.GetType() == typeof(LoginActivity))
+                    if (currentActivity.GetType() == typeof(LoginActivity))
                     {
-                        activityToClose = activity;
+                        activityToClose = currentActivity;
                     }
                 }
                 else if (typeof(DashboardViewModel) == viewModelType)

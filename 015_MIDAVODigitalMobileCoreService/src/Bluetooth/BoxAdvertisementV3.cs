@@ -20,7 +20,7 @@ namespace MIDAVO.Digital.Mobile.Core.Service.Bluetooth
 
         public static BoxAdvertisement Create(byte[] bytes, string address, int rssi)
         {
-            var boxAdvertisement = (BoxAdvertisement)null;
+            BoxAdvertisement boxAdvertisement = null;
 
             try
             {

@@ -42,7 +42,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.Core.Tk.Internal.Legacy {
         {
             get
             {
-                int timeOfRotation = Convert.ToInt32(new string(Binary1.ToCharArray()), 2);
+                int timeOfRotation = Convert.ToInt32(Binary1, 2);
                 if(timeOfRotation > 19)
                 {
                     return TimeSpan.FromMilliseconds(timeOfRotation);
@@ -60,7 +60,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.Core.Tk.Internal.Legacy {
             {
                 // This is the counterpart of TimeOfRotation: it is non-null only below 20. For
                 // example, 0x0f gives 15 * 50 = 750.
-                int drawHall = Convert.ToInt32(new string(Binary1.ToCharArray()), 2);
+                int drawHall = Convert.ToInt32(Binary1, 2);
                 if(drawHall >= 20)
                 {
                     return null;

@@ -58,8 +58,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.UI.Views.Dashboard.Settings
         /// </summary>
         public async Task OnAppearingAsync()
         {
-            var bindingContext = BindingContext;
-            if (bindingContext is VehicleSettingsViewModel vm)
+            if (BindingContext is VehicleSettingsViewModel vm)
             {
                 await vm.OnViewAppearingAsync();
             }
@@ -70,8 +69,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.UI.Views.Dashboard.Settings
         /// </summary>
         public async Task OnDisappearingAsync()
         {
-            var bindingContext = BindingContext;
-            if (bindingContext is VehicleSettingsViewModel vm)
+            if (BindingContext is VehicleSettingsViewModel vm)
             {
                 await vm.OnViewDisappearingAsync();
             }
