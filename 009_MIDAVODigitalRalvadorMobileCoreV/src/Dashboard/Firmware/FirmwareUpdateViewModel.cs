@@ -396,7 +396,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.ViewModel.Dashboard.Firmware
                     }
 
 
-                    //BZ-2994 Send the installed firmware version so the Dashboard can display properly
+                    // Send the installed firmware version so the Dashboard can display properly
                     await _carService.SendFirmwareVersion(_sessionService.Session.CurrentCar.Id,
                         $"{installedVersionNumber}");
                 }
