@@ -75,7 +75,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.Bootstrapper
         public IContainer Build()
         {
             // Passed by ref to every registry below, so any registry may swap in a new builder;
-            // line 96 builds whatever instance the variable holds by then.
+            // the final builder.Build() builds whatever instance the variable holds by then.
             var builder = new ContainerBuilder();
 
             // Common

@@ -53,7 +53,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.Bootstrapper.Internal
             builder.RegisterType<CarSelectionViewModel>();
             builder.RegisterType<LogbookViewModel>();
             builder.RegisterType<LogbookDetailsViewModel>();
-            // DashboardViewModel is also registered at line 220. Both registrations are
+            // DashboardViewModel is also registered further up. Both registrations are
             // instance-per-dependency, so resolving it behaves the same either way.
             builder.RegisterType<DashboardViewModel>();
             builder.RegisterType<RuntimePrerequisitesViewModel>();
