@@ -6,6 +6,7 @@ using System.Threading.Tasks;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using MIDAVO.Digital.Ralvador.Mobile.Core.Infrastructure;
+using MIDAVO.Digital.Mobile.Core.Extensions;
 using MIDAVO.Digital.Mobile.Core.Enums;
 using MIDAVO.Digital.Mobile.Core.Localization.Resx;
 using MIDAVO.Digital.Mobile.Core.Service.Analytics;
@@ -130,9 +131,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.ViewModel.Dashboard.Vehicle
                 {
                     _digitalKeySubscription = localKeysObservable.Subscribe(keys =>
                     {
-                        // Of several local keys with the same box id, the one valid longest
-                        // counts.
-                        var localKeyInfo = keys?.Where(x => x.BoxId == car.BoxIdProp).OrderByDescending(x => x.ValidBefore).FirstOrDefault();
+                        var localKeyInfo = keys?.ForBox(car.BoxIdProp);
 
                         // A key counts only if it has an expiry still in the future, compared
                         // against local time. A missing expiry makes the key unavailable (false);

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using MIDAVO.Digital.Mobile.Core.Extensions;
 using MIDAVO.Digital.Mobile.Core.Enums;
 using MIDAVO.Digital.Mobile.Core.Localization.Resx;
 using MIDAVO.Digital.Mobile.Core.Models;
@@ -119,8 +120,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.ViewModel.Car
             _keyBoxService.QueryLocalKeys(keys =>
             {
                 KeyInfoDisplay = $"{Strings.key_info_content_missing} {Strings.key_info_link}";
-                // Of several stored keys with the same box id, the one valid longest counts.
-                var selectedKey = keys?.Where(x => x.BoxId == Car?.BoxId()).OrderByDescending(x => x.ValidBefore).FirstOrDefault();
+                var selectedKey = keys?.ForBox(Car?.BoxId());
                 if (selectedKey?.ValidBefore != null && DateTime.Now < selectedKey?.ValidBefore)
                 {
                     KeyInfoDisplay = Strings.key_info_content_ok;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reactive.Linq;
+using MIDAVO.Digital.Mobile.Core.Extensions;
 using MIDAVO.Digital.Mobile.Core.Models;
 using MIDAVO.Digital.Mobile.Core.Service.Box;
 using MIDAVO.Digital.Mobile.Core.Service.Platform;
@@ -194,9 +195,8 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.ViewModel.Car
             {
                 foreach (var item in cars)
                 {
-                    // Of several keys with the same BoxId, the one valid longest counts. A car
-                    // with a null BoxId can match a key whose BoxId is also null.
-                    var keyInfo = keys.Where(x => x.BoxId == item?.BoxId).OrderByDescending(x => x.ValidBefore).FirstOrDefault();
+                    // A car with a null BoxId can match a key whose BoxId is also null.
+                    var keyInfo = keys.ForBox(item?.BoxId);
                     var validBefore = keyInfo?.ValidBefore;
 
                     // A key counts only while the local time is strictly before ValidBefore; a

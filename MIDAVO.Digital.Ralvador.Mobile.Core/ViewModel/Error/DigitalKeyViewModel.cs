@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reactive.Linq;
 using System.Threading.Tasks;
+using MIDAVO.Digital.Mobile.Core.Extensions;
 using MIDAVO.Digital.Mobile.Core.Localization.Resx;
 using MIDAVO.Digital.Mobile.Core.Models;
 using MIDAVO.Digital.Mobile.Core.Service;
@@ -187,8 +188,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Core.ViewModel.Error
                     Status = defaultKeyStatus
                 };
 
-                // Of several keys with the same box id, the one valid longest counts.
-                var key = registeredKeys.Where(x => x.BoxId == car.BoxId()).OrderByDescending(x => x.ValidBefore).FirstOrDefault();
+                var key = registeredKeys.ForBox(car.BoxId());
                 if (key?.ValidBefore is { } validBefore)
                 {
                     // A key at or past its end time keeps the expired text and the default status.
