@@ -12,6 +12,11 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Location
         
         private readonly BackgroundLocationServiceConnection _serviceConnection;
 
+        /// <summary>
+        /// The last stop's unbind, tracking stop and StopSelf, which run after StopService returns.
+        /// </summary>
+        private System.Threading.Tasks.Task _stopping = System.Threading.Tasks.Task.CompletedTask;
+
         static BackgroundLocationServiceManager()
         {
             Instance = new BackgroundLocationServiceManager();
@@ -42,7 +47,13 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Location
         {
             var context = Application.Context;
             
-            if (!IsRunning)
+            // A stop still under way would unbind and end the service started now, so the start
+            // follows it.
+            if (!_stopping.IsCompleted)
+            {
+                _stopping.ContinueWith(_ => StartService(carId));
+            }
+            else if (!IsRunning)
             {
                 var serviceToStart =
                     BackgroundLocationService.CreateIntent(Application.Context, carId);
@@ -71,7 +82,7 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.App.Location
                     // start is not blocked.
                     _serviceConnection.Binder = null;
                     
-                    System.Threading.Tasks.Task.Run(async () =>
+                    _stopping = System.Threading.Tasks.Task.Run(async () =>
                     {
                         var service = backgroundLocationService;
                         var context = Application.Context;

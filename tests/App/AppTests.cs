@@ -12,12 +12,14 @@ using MIDAVO.Digital.Mobile.Core.Models;
 using MIDAVO.Digital.Mobile.Core.Service.Auth;
 using MIDAVO.Digital.Mobile.Core.Service.Box;
 using MIDAVO.Digital.Mobile.Core.Service.Configuration;
+using MIDAVO.Digital.Mobile.Core.Service.Platform;
 using MIDAVO.Digital.Ralvador.Mobile.Core.Infrastructure;
 using MIDAVO.Digital.Ralvador.Mobile.Core.ViewModel.Auth;
 using MIDAVO.Digital.Ralvador.Mobile.Core.ViewModel.Permissions;
 using MIDAVO.Digital.Ralvador.Mobile.Core.ViewModel.Profile;
 using MIDAVO.Digital.Ralvador.Mobile.Droid.App;
 using MIDAVO.Digital.Ralvador.Mobile.Droid.App.Infrastructure;
+using MIDAVO.Digital.Ralvador.Mobile.Droid.App.Location;
 using MIDAVO.Digital.Ralvador.Mobile.Droid.App.PushNotifications;
 using MIDAVO.Digital.Ralvador.Mobile.Droid.App.Spaces.Auth;
 using MIDAVO.Digital.Ralvador.Mobile.Droid.App.Spaces.Profile;
@@ -67,6 +69,22 @@ public class AppTests
         AndroidSystem.SendBroadcast(new Intent(host.App, typeof(DataSync)));
 
         Assert.Empty(cache.GetAll());
+    }
+
+    [Fact]
+    public async Task Background_tracking_started_again_right_after_a_stop_keeps_recording()
+    {
+        await using var host = await AppHost.Start();
+        var location = host.App.Container.Resolve<ILocationService>();
+
+        await location.StartBackgroundTrackingAsync(501);
+        await location.StopBackgroundTrackingAsync();
+        await location.StartBackgroundTrackingAsync(502);
+        await Task.Delay(1000);
+
+        Assert.True(Plugin.Geolocator.CrossGeolocator.Current.IsListening);
+        Assert.Contains(AndroidSystem.Services, s => s is BackgroundLocationService);
+        await location.StopBackgroundTrackingAsync();
     }
 
     [Fact]
