@@ -38,6 +38,14 @@ public class BackendServicesTests
     }
 
     [Fact]
+    public async Task A_failed_trigger_sends_its_reason()
+    {
+        using var app = new TestApp();
+        await new IntegrationTestService(app.DataFactory).SendTriggerResult(Guid.NewGuid(), "C3-06-48-D5", KeyBoxStatus.Error, null, "Box out of reach");
+        Assert.Contains("\"errorMessage\": \"Box out of reach\"", Assert.Single(app.Backend.Sent("POST BuildTriggerResult")).Body);
+    }
+
+    [Fact]
     public async Task With_the_server_down_each_service_gives_its_empty_result()
     {
         using var app = new TestApp(backendUri: LiveBackend.DeadUri());

@@ -46,7 +46,7 @@ namespace MIDAVO.Digital.Global.Core.Common.DataFactoryInterfaces
         Task<HttpClientResult> UpdateKeyInfo(int userId, string installationId, string json);
         Task<HttpClientResult> DeleteKeyInfo(int userId, string installationId);
         /// <summary>
-        /// errorMessage is accepted but the implementation does not send it.
+        /// errorMessage is sent with the result, as the reason of a failed trigger.
         /// </summary>
         Task<HttpClientResult> SendTriggerResult(Guid correlationId,
             bool success, string boxId, int boxState, string boxFeedback, string errorMessage);

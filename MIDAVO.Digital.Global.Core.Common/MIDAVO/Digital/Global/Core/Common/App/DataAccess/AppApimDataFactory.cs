@@ -268,8 +268,6 @@ namespace MIDAVO.Digital.Global.Core.Common.App.DataAccess
 
         public async Task<HttpClientResult> SendTriggerResult(Guid correlationId, bool success, string boxId, int boxState, string boxFeedback, string errorMessage)
         {
-            // The errorMessage argument is never placed in the body; only the listed fields are
-            // sent.
             var jObject = new JObject
             {
                 ["boxUniqueId"] = boxId,
@@ -277,7 +275,8 @@ namespace MIDAVO.Digital.Global.Core.Common.App.DataAccess
                 ["data"] = string.Empty,
                 ["boxDataResult"] = boxFeedback,
                 ["triggerSuccess"] = success,
-                ["triggerStatus"] = boxState
+                ["triggerStatus"] = boxState,
+                ["errorMessage"] = errorMessage
             };
 
             // Indented output only adds whitespace; the JSON content is the same as compact
