@@ -33,6 +33,11 @@ namespace Ralvador.Tests.Core
 
             Assert.True(cache.TryRecover());
             Assert.Empty(cache.GetAll());
+
+            // The same day of the month and time in the next month is another event.
+            Assert.True(cache.CreateOrUpdate(new CarEventModel { CarId = 1, Type = EventType.DoorsLocked, Created = t0 }));
+            Assert.True(cache.CreateOrUpdate(new CarEventModel { CarId = 1, Type = EventType.DoorsUnlocked, Created = t0.AddMonths(1) }));
+            Assert.Equal(2, cache.GetAll().Count);
         }
 
         [Fact]
