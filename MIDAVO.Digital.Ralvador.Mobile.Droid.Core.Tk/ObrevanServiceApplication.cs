@@ -34,6 +34,12 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.Core.Tk
     /// </summary>
     public class ObrevanServiceApplication : Application, IKeyBoxService
     {
+        /// <summary>
+        /// How long, after a firmware upload and the box's restart pause, the box is looked for
+        /// before the install returns.
+        /// </summary>
+        private const int FirmwareBoxReappearSeconds = 30;
+
         private bool _isScanning;
         private CancellationTokenSource _pollingCancellationTokenSource;
         private IObrevanAccessTokenProvider _obrevanAccessTokenProvider;
@@ -693,11 +699,11 @@ namespace MIDAVO.Digital.Ralvador.Mobile.Droid.Core.Tk
             if (result.Model)
             {
                 // After a successful upload the box is given time before the reach check starts.
-                // This loop has no timeout, so the task only returns once the box is seen again,
-                // and only while scanning is active, because IsBoxInReach returns false otherwise.
+                // The task returns once the box is seen again, or after FirmwareBoxReappearSeconds
+                // when it is not (IsBoxInReach is false while scanning is stopped).
                 await Task.Delay(TimeSpan.FromSeconds(10));
 
-                while (true)
+                for (var second = 0; second < FirmwareBoxReappearSeconds; second++)
                 {
                     if (IsBoxInReach(boxId))
                     {

@@ -154,6 +154,10 @@ public class LockServiceTests : IDisposable
         Assert.True((await app.InstallFirmwareAsync(Golf, package.Model, percents.Add)).Model);
         Assert.Equal(new[] { 12, 25, 37, 50, 62, 75, 87, 100 }, percents);
         Assert.Equal("35", (await app.FirmwareObservable(Golf).Timeout(TimeSpan.FromSeconds(5))).Model);
+
+        // Scanning stops as the upload ends, so the box is not seen again: the install still ends.
+        var install = app.InstallFirmwareAsync(Golf, package.Model, percent => { if (percent == 100) app.StopScanning(); });
+        Assert.True((await install.WaitAsync(TimeSpan.FromMinutes(1))).Model);
     }
 
     [Fact]
