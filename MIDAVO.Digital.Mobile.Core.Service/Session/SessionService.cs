@@ -44,8 +44,8 @@ namespace MIDAVO.Digital.Mobile.Core.Service.Session
         /// </summary>
         private readonly BehaviorSubject<CarInfo> _carInfoSubject = new BehaviorSubject<CarInfo>(null);
         /// <summary>
-        /// Starts as an empty list, so subscribers never receive null here. Only CreateSessionAsync
-        /// and LoadCarsAsync push into it.
+        /// Starts as an empty list, so subscribers never receive null here. CreateSessionAsync and
+        /// LoadCarsAsync push into it, and logout empties it again.
         /// </summary>
         private readonly BehaviorSubject<List<CarModel>> _carsSubject = new BehaviorSubject<List<CarModel>>(new List<CarModel>());
         private readonly BehaviorSubject<InvitationModel> _invitationSubject = new BehaviorSubject<InvitationModel>(null);
@@ -249,6 +249,8 @@ namespace MIDAVO.Digital.Mobile.Core.Service.Session
 
                         // Subscribers receive null, which tells them there is no current car.
                         _carInfoSubject?.OnNext(null);
+                        _carsSubject.OnNext(new List<CarModel>());
+                        _invitedUsersObservable.OnNext(InvitedUsersModel.Empty());
                     }
                 }
                 finally
@@ -880,12 +882,12 @@ namespace MIDAVO.Digital.Mobile.Core.Service.Session
                 if (session.CurrentCar != null)
                 {
                     _userSettings.LastUsedCardId = updatedCardId;
-                    var carEvent = session.GetCarEvent(carId);
+                    var carEvent = session.GetCarEvent(updatedCardId);
                     // When the session has no cached event, the database is tried next. The result
                     // may be null, which triggers the backend fetch below.
                     if (carEvent == null)
                     {
-                        carEvent = _database.GetCarEvent(carId);
+                        carEvent = _database.GetCarEvent(updatedCardId);
                         session.UpdateCarEvent(carEvent);
                     }
 
@@ -905,12 +907,12 @@ namespace MIDAVO.Digital.Mobile.Core.Service.Session
                         // in case there is no "fresh" carEvent, try to update the information from backend
                         _ = Task.Run(async () =>
                         {
-                            var result = await _carService.GetLastEvent(carId);
+                            var result = await _carService.GetLastEvent(updatedCardId);
                             var lastEvent = result.Model;
                             if (lastEvent != null)
                             {
                                 session.UpdateCarEvent(lastEvent);
-                                if (session.CurrentCarId == carId)
+                                if (session.CurrentCarId == updatedCardId)
                                 {
                                     var carInfoUpdate = new CarInfo
                                     {

@@ -29,13 +29,18 @@ public class SessionServiceTests
         Assert.True(app.Session.UserIsLoggedIn);
         Assert.Equal(new[] { 11, 12 }, app.Session.Session.Cars.Select(x => x.Id).OrderBy(x => x));
         Assert.Equal(11, app.Session.CarInfo.CarModel.Id);
-        // No car was used before: the selected car's last event is fetched.
-        Assert.Single(app.Backend.Sent("GET cars/11/events/last"));
+        // No car was used before: the selected car's last event is fetched (the selection fetches it
+        // too, in the background).
+        Assert.NotEmpty(app.Backend.Sent("GET cars/11/events/last"));
         Assert.Equal(1, app.KeyBox.Logins);
+        app.Backend.Reply("GET cars/11/users", new[] { new InvitedUser { CarId = 11, UserId = 3, FirstName = "Ann" } });
+        await app.Session.LoadInvitedUsersAsync();
 
         await app.Session.LogoutAsync();
         Assert.False(app.Session.UserIsLoggedIn);
         Assert.Null(app.Session.CarInfo);
+        Assert.Empty(await app.Session.CarsObservable.FirstAsync());
+        Assert.Empty((await app.Session.InvitedUsersObservable.FirstAsync()).Users);
         Assert.Null(app.Database.GetUser());
         Assert.Equal(1, app.KeyBox.Logouts);
         Assert.Single(app.Backend.Sent("DELETE obrevan/keys"));
@@ -55,8 +60,10 @@ public class SessionServiceTests
         var info = await app.Session.CarInfoObservable.FirstAsync(x => x?.CarEvent != null).Timeout(TimeSpan.FromSeconds(5));
         Assert.Equal(12, info.CarModel.Id);
         Assert.Equal(CarStatus.Connected, info.CarStatus);
-        // An unknown car id selects the first car.
+        // An unknown car id selects the first car, with that car's last event.
+        app.Backend.Reply("GET cars/11/events/last", new CarEventModel { CarId = 11, Type = EventType.DoorsLocked });
         Assert.Equal(11, app.Session.SelectCar(99));
+        await app.Session.CarInfoObservable.FirstAsync(x => x?.CarModel.Id == 11 && x.CarEvent != null).Timeout(TimeSpan.FromSeconds(5));
     }
 
     [Fact]
